@@ -6,12 +6,12 @@ namespace EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector {
         [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio..ContratoServicio.Recepcion" +
             "", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RecepcionRespon" +
             "se")]
-        EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.RecepcionarPaqueteResponse RecepcionarPaquete(EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.RecepcionarPaqueteRequest request);
+        EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.RecepcionarPaqueteResponse RecepcionarPaquete(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.RecepcionarPaqueteRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RegistrarFormula" +
             "rio", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RegistrarFormula" +
             "rioResponse")]
-        EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.RegistrarFormularioResponse RegistrarFormulario(EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.RegistrarFormularioRequest request);
+        EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.RegistrarFormularioResponse RegistrarFormulario(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.RegistrarFormularioRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.ConsultarGuiaT" +
             "ransitoMercaderias", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.ConsultarGuiaT" +

@@ -1,3 +1,4 @@
+using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 namespace EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]

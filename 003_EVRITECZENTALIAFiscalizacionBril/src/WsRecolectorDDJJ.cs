@@ -13,12 +13,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
     public class ValidarUsuarioRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio", Order=0)]
-        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Credencial Credencial;
+        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Credencial Credencial;
         
         public ValidarUsuarioRequest() {
         }
         
-        public ValidarUsuarioRequest(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Credencial Credencial) {
+        public ValidarUsuarioRequest(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Credencial Credencial) {
             this.Credencial = Credencial;
         }
     }
@@ -188,7 +188,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.RecepcionarPaquete(request);
         }
         
-        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.ConfirmacionEnvio RecepcionarPaquete(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Credencial Credencial, EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Paquete Paquete) {
+        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.ConfirmacionEnvio RecepcionarPaquete(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Credencial Credencial, EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Paquete Paquete) {
             RecolectorDDJJ.RecepcionarPaqueteRequest inValue = new RecolectorDDJJ.RecepcionarPaqueteRequest();
             inValue.Credencial = Credencial;
             inValue.Paquete = Paquete;
@@ -213,7 +213,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.ConsultarGuiaTransitoMercaderias(request);
         }
         
-        public string ConsultarGuiaTransitoMercaderias(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Formulario4115 Formulario4115) {
+        public string ConsultarGuiaTransitoMercaderias(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Formulario4115 Formulario4115) {
             RecolectorDDJJ.ConsultarGuiaTransitoMercaderiasRequest inValue = new RecolectorDDJJ.ConsultarGuiaTransitoMercaderiasRequest();
             inValue.Formulario4115 = Formulario4115;
             RecolectorDDJJ.ConsultarGuiaTransitoMercaderiasResponse retVal = ((RecolectorDDJJ.RepositorioContrato)(this)).ConsultarGuiaTransitoMercaderias(inValue);
@@ -225,7 +225,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.ConsultarGuiaTransporteMercancias(request);
         }
         
-        public string ConsultarGuiaTransporteMercancias(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Formulario4116 Formulario4116) {
+        public string ConsultarGuiaTransporteMercancias(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Formulario4116 Formulario4116) {
             RecolectorDDJJ.ConsultarGuiaTransporteMercanciasRequest inValue = new RecolectorDDJJ.ConsultarGuiaTransporteMercanciasRequest();
             inValue.Formulario4116 = Formulario4116;
             RecolectorDDJJ.ConsultarGuiaTransporteMercanciasResponse retVal = ((RecolectorDDJJ.RepositorioContrato)(this)).ConsultarGuiaTransporteMercancias(inValue);
@@ -237,7 +237,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.ObtenerFormulario4116(request);
         }
         
-        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Formulario4116 ObtenerFormulario4116(long Acuse) {
+        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Formulario4116 ObtenerFormulario4116(long Acuse) {
             RecolectorDDJJ.ObtenerFormulario4116Request inValue = new RecolectorDDJJ.ObtenerFormulario4116Request();
             inValue.Acuse = Acuse;
             RecolectorDDJJ.ObtenerFormulario4116Response retVal = ((RecolectorDDJJ.RepositorioContrato)(this)).ObtenerFormulario4116(inValue);
@@ -249,7 +249,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.ObtenerFormulario4115(request);
         }
         
-        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Formulario4115 ObtenerFormulario4115(long Acuse) {
+        public EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Formulario4115 ObtenerFormulario4115(long Acuse) {
             RecolectorDDJJ.ObtenerFormulario4115Request inValue = new RecolectorDDJJ.ObtenerFormulario4115Request();
             inValue.Acuse = Acuse;
             RecolectorDDJJ.ObtenerFormulario4115Response retVal = ((RecolectorDDJJ.RepositorioContrato)(this)).ObtenerFormulario4115(inValue);
@@ -261,7 +261,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             return base.Channel.ValidarUsuario(request);
         }
         
-        public bool ValidarUsuario(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.Credencial Credencial) {
+        public bool ValidarUsuario(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Credencial Credencial) {
             RecolectorDDJJ.ValidarUsuarioRequest inValue = new RecolectorDDJJ.ValidarUsuarioRequest();
             inValue.Credencial = Credencial;
             RecolectorDDJJ.ValidarUsuarioResponse retVal = ((RecolectorDDJJ.RepositorioContrato)(this)).ValidarUsuario(inValue);

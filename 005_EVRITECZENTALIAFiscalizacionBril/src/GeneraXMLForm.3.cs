@@ -12,6 +12,7 @@ using EVRITEC.Galileo.General;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS;
 using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector;
+using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 
 
 namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases

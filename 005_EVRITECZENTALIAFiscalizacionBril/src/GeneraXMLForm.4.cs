@@ -16,7 +16,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
         /// transport-legs annex (correlativo 2, estadoFuncional "anexo"). The "_[i]" suffix on ids
         /// is written literally here and is left untouched by this method.
         /// </summary>
-        public XmlDocument GeneraXML4116Masivo(Galileo.General.RecolectorFormularios.AS.Recolector.Formulario4116 form4116)
+        public XmlDocument GeneraXML4116Masivo(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.Formulario4116 form4116)
         {
             XmlDocument xmlDocument = new XmlDocument();
             XmlDeclaration newChild = xmlDocument.CreateXmlDeclaration("1.0", null, null);
@@ -202,7 +202,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // Each sector code from 1 to 4 ticks its own box. Any other code is ignored, and a
             // repeated code just sets the same flag again. An empty collection leaves all four
             // boxes unticked.
-            foreach (Galileo.General.RecolectorFormularios.AS.Recolector.SectorEconomico sectorEconomico in (List<Galileo.General.RecolectorFormularios.AS.Recolector.SectorEconomico>)form4116.Cabecera.ColeccionSectorEconomico)
+            foreach (EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.SectorEconomico sectorEconomico in (List<EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.SectorEconomico>)form4116.Cabecera.ColeccionSectorEconomico)
             {
                 switch (sectorEconomico.Codigo)
                 {

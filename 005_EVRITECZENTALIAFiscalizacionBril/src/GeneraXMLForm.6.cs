@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector;
+using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 
 namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 {

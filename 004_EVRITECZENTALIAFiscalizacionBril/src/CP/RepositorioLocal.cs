@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Lookup;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector;
+using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 using System.Windows.Forms;
 using System.IO;
 using System.Configuration;

@@ -1,4 +1,5 @@
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector;
+using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 using System;
 using System.Runtime.Serialization;
 
