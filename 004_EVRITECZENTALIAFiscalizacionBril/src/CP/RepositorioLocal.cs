@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Configuration;
 using System.Security.Cryptography;
-using EVRITEC.Galileo.General.RecolectorFormularios.AS.Componente;
-using EVRITEC.Galileo.General.RecolectorFormularios.AS.Utilitario;
 using System.Runtime.Serialization.Formatters.Binary;
 using Ionic.Zip;
 using SeguridadDatos;
