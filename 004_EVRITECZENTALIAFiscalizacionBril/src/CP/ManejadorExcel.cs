@@ -691,11 +691,11 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
 
-                if (range != null)
+                if (range != null && Marshal.IsComObject(range))
                 {
                     Marshal.FinalReleaseComObject(range);
                 }
-                if (hoja != null)
+                if (hoja != null && Marshal.IsComObject(hoja))
                 {
                     Marshal.FinalReleaseComObject(hoja);
                 }
@@ -705,12 +705,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 if (this.libro != null)
                 {
                     this.libro.Close(Type.Missing, Type.Missing, Type.Missing);
-                    Marshal.FinalReleaseComObject(this.libro);
+                    if (Marshal.IsComObject(this.libro)) Marshal.FinalReleaseComObject(this.libro);
                 }
                 if (this.aplicacion != null)
                 {
                     this.aplicacion.Quit();
-                    Marshal.FinalReleaseComObject(this.aplicacion);
+                    if (Marshal.IsComObject(this.aplicacion)) Marshal.FinalReleaseComObject(this.aplicacion);
                 }
 
                 range = null;
