@@ -21,10 +21,10 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
         {
             string libro = Libro("4116",
                 Hoja("Despachados", Despachados4116,
-                    new object[] { "Alcohol etilico", "Alcohol puro", 1500, "Turril", 0.75, "Litros", "Exportacion", "DUE-1", 101, 9001, 3500 },
+                    new object[] { "Alcohol etilico", "Alcohol puro", 1500, "Turril", 0.75, "Litros", "Exportacion", "DUE-1", 101, 9001, 3500.5 },
                     new object[] { "DIESEL OIL", "DIESEL", 200, "CISTERNA", 30, "TONELADAS", "CONSUMO INTERNO", "DUE-2", 102, 9002, 1200 }),
                 Hoja("Entregados", Entregados4116,
-                    new object[] { "KEROSENE", "KEROSENE", 50, "BARRIL", 200, "LITROS", "NR-1", 700 },
+                    new object[] { "KEROSENE", "KEROSENE", 50, "BARRIL", 200, "LITROS", "NR-1", 700.25 },
                     new object[] { "OTRO BIEN", "SIN CATALOGO", 5, "CAJA", 1, "LITROS", "NR-2", 80 }));
 
             var despachados = new List<_ProductoDespachado>();
@@ -39,12 +39,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             Assert.Equal(1500, primero.Cantidad);
             Assert.Equal(0.75m, primero.Capacidad);
             Assert.Equal(101, primero.NumeroFacturaInicial);
-            Assert.Equal(3500, primero.ImporteFactura);
+            Assert.Equal(3500.5m, primero.ImporteFactura);
             Assert.Equal(new[] { 1, 1, 4, 2 }, new[] { primero.CodigoBienInteresFiscal, primero.CodigoUnidadMedida, primero.CodigoTipoEnvase, primero.CodigoProductoPara });
             Assert.Equal(new[] { 2, 4, 5, 1 }, new[] { despachados[1].CodigoBienInteresFiscal, despachados[1].CodigoUnidadMedida, despachados[1].CodigoTipoEnvase, despachados[1].CodigoProductoPara });
 
             Assert.Equal(new[] { "KEROSENE", "SIN CATALOGO" }, entregados.Select(e => e.Nombre).ToArray());
             Assert.Equal("NR-1", entregados[0].NotaCreditoDebito);
+            Assert.Equal(700.25m, entregados[0].ImporteFactura);
             Assert.Equal(new[] { 4, 3 }, new[] { entregados[0].CodigoBienInteresFiscal, entregados[0].CodigoTipoEnvase });
             Assert.Equal(new[] { 0, 0 }, new[] { entregados[1].CodigoBienInteresFiscal, entregados[1].CodigoTipoEnvase });
         }
@@ -80,6 +81,9 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             Assert.Equal(1, retornados[0].CodigoBienInteresFiscal);
             Assert.Equal(new[] { 2, 3 }, entregados.Select(e => e.CodigoBienInteresFiscal).ToArray());
             Assert.Equal(5, recogidos.Single().CodigoBienInteresFiscal);
+            // LITROS is unit 1 of the units catalogue on every sheet.
+            Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, despachados.Select(d => d.CodigoUnidadMedida).Concat(retornados.Select(r => r.CodigoUnidadMedida))
+                .Concat(entregados.Select(e => e.CodigoUnidadMedida)).Concat(recogidos.Select(r => r.CodigoUnidadMedida)).ToArray());
         }
 
         [Fact]

@@ -1,6 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using EVRITEC.Galileo.General.RecolectorFormularios.AS.Lookup;
 using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP;
@@ -73,7 +77,26 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             Assert.False(repositorio.RecuperaFormulario("otro.gtm", ref formulario, ref credencial));
             Assert.False(repositorio.RecuperaFormulario("no-existe.gtm", ref formulario, ref credencial));
             Assert.Null(repositorio.RecuperaCredencialFormulario("otro.gtm"));
+
+            // A file that holds another type is refused before that type is built.
+            using (var archivo = File.Create(Path.Combine(repositorio.CarpetaFormulariosActivos, "ajeno.gtm")))
+                new BinaryFormatter().Serialize(archivo, new Ajeno());
+            Assert.False(repositorio.RecuperaFormulario("ajeno.gtm", ref formulario, ref credencial));
+            Assert.Null(repositorio.RecuperaCredencialFormulario("ajeno.gtm"));
             Assert.Empty(repositorio.RecuperarCredencialesFormulariosActivos());
+            Assert.False(Ajeno.Construido);
+        }
+
+        [Serializable]
+        private class Ajeno
+        {
+            public static bool Construido;
+
+            [OnDeserialized]
+            private void AlLeer(StreamingContext contexto)
+            {
+                Construido = true;
+            }
         }
 
         [Fact]
@@ -97,9 +120,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             repositorio.GuardarFormulario(Formularios.Nuevo4115(), eliminado);
             var archivado = new CredencialFormulario();
             repositorio.GuardarFormulario(Formularios.Nuevo4116(), archivado);
+            var archivado4115 = new CredencialFormulario();
+            repositorio.GuardarFormulario(Formularios.Nuevo4115(), archivado4115);
 
             Assert.True(repositorio.EliminarFormulario(eliminado.NombreArchivo));
             Assert.True(repositorio.ArchivarFormulario(archivado.NombreArchivo));
+            Assert.True(repositorio.ArchivarFormulario(archivado4115.NombreArchivo));
 
             Assert.Empty(repositorio.RecuperarCredencialesFormulariosActivos());
             string rutaArchivada = Path.Combine(repositorio.CarpetaFormulariosArchivados, archivado.NombreArchivo);
@@ -107,6 +133,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             CredencialFormulario credencial = null;
             Assert.True(repositorio.RecuperaFormulario(rutaArchivada, ref formulario, ref credencial));
             Assert.Equal(Estado.Archivado, credencial.Estado);
+            Assert.Equal(archivado.NumeroOrden, credencial.NumeroOrden);
+
+            Formulario4115 formulario4115 = null;
+            Assert.True(repositorio.RecuperaFormulario(Path.Combine(repositorio.CarpetaFormulariosArchivados, archivado4115.NombreArchivo), ref formulario4115, ref credencial));
+            Assert.Equal(Estado.Archivado, credencial.Estado);
+            Assert.Equal(archivado4115.NumeroOrden, credencial.NumeroOrden);
+            Assert.Equal(Formularios.Xml(Formularios.Nuevo4115()), Formularios.Xml(formulario4115));
             Assert.False(repositorio.ArchivarFormulario("no-existe.gtm"));
         }
 
@@ -133,6 +166,15 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             productos = LeerEntrada(zip, "4115_PRODUCTOS.TXT");
             Assert.Equal(7, productos.Length);
             Assert.StartsWith("555|3|4|23|SINGANI|", productos[1]);
+
+            // With no dispatched products, and a decimal comma in the culture, the file keeps its
+            // products header and dotted decimals.
+            formulario.ColeccionProductoDespachado.Clear();
+            Assert.True(ConComaDecimal(() => repositorio.GenerarArchivosPrimerEnvioTxt_4115(formulario, credencial)));
+            Assert.True(repositorio.GenerarArchivoPrimerEnvioZip_4115(zip));
+            productos = LeerEntrada(zip, "4115_PRODUCTOS.TXT");
+            Assert.StartsWith("SEQ_GT_NB|SEQ_PR_NB|RUBRO_NB|", productos[0]);
+            Assert.Equal("|1|4|23|SINGANI|603|12|13|156|123.5|3|BOTELLA", productos[1]);
         }
 
         [Fact]
@@ -156,6 +198,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             productos = LeerEntrada(zip, "4116_PRODUCTOS.TXT");
             Assert.Equal(3, productos.Length);
             Assert.StartsWith("777|3|4|23|KEROSENE|", productos[1]);
+
+            formulario.ColeccionProductoDespachado.Clear();
+            Assert.True(ConComaDecimal(() => repositorio.GenerarArchivosPrimerEnvioTxt_4116(formulario, credencial)));
+            Assert.True(repositorio.GenerarArchivoPrimerEnvioZip_4116(zip));
+            productos = LeerEntrada(zip, "4116_PRODUCTOS.TXT");
+            Assert.StartsWith("SEQ_GT_NB|SEQ_PR_NB|RUBRO_NB|", productos[0]);
+            Assert.Equal("|1|4|23|KEROSENE|123.5|BOTELLA|603|3|2|203|NC-3|DUE-3|4003|102.5", productos[1]);
         }
 
         [Fact]
@@ -205,6 +254,20 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             string cifrado = repositorio.Encrypt("1021234567|9001|SEG-1|ñandú");
             Assert.NotEqual("1021234567|9001|SEG-1|ñandú", cifrado);
             Assert.Equal("1021234567|9001|SEG-1|ñandú", repositorio.Decrypt(cifrado));
+        }
+
+        private static bool ConComaDecimal(Func<bool> generar)
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                return generar();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         /// <summary>Checks the ZIP's entries, when given, and returns the lines of the first one named.</summary>

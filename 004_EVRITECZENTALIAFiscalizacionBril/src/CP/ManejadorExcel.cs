@@ -269,7 +269,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                       
                         productoDespachado.NumeroFacturaInicial = this.ConvertirValorCampo<long>(registro["NROFACTURA"], "NROFACTURA", numeroFila, false, nombreHoja);
                         productoDespachado.NumeroAutorizacion = this.ConvertirValorCampo<long>(registro["NROAUTORIZACION"], "NROAUTORIZACION", numeroFila, false, nombreHoja);
-                        productoDespachado.ImporteFactura = this.ConvertirValorCampo<long>(registro["PRECIONETOGRAVADOBS"], "PRECIONETOGRAVADOBS", numeroFila, false, nombreHoja);
+                        productoDespachado.ImporteFactura = this.ConvertirValorCampo<decimal>(registro["PRECIONETOGRAVADOBS"], "PRECIONETOGRAVADOBS", numeroFila, false, nombreHoja);
                             
 
                         productoDespachado.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaBienInteresFiscal, productoDespachado.BienInteresFiscal);
@@ -352,9 +352,10 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     // This sheet has no PRODUCTOPARA column, so ProductoPara is never set here and
                     // its code lookup below gets whatever the new object holds.
                     productoEntregado.NotaCreditoDebito = this.ConvertirValorCampo<string>(registro["NRONOTAREMISION"], "NRONOTAREMISION", numeroFila, false, nombreHoja);
-                    productoEntregado.ImporteFactura = this.ConvertirValorCampo<long>(registro["PRECIONETOGRAVADOBS"], "PRECIONETOGRAVADOBS", numeroFila, false, nombreHoja);
+                    productoEntregado.ImporteFactura = this.ConvertirValorCampo<decimal>(registro["PRECIONETOGRAVADOBS"], "PRECIONETOGRAVADOBS", numeroFila, false, nombreHoja);
                     
                     productoEntregado.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaBienInteresFiscal, productoEntregado.BienInteresFiscal);
+                    productoEntregado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaUnidadMedida, productoEntregado.UnidadMedida);
                     productoEntregado.CodigoTipoEnvase = this.ObtenerCodigoEnteroPorValor(this.parametricaTipoEnvase, productoEntregado.TipoEnvase);
                     productoEntregado.CodigoProductoPara = this.ObtenerCodigoEnteroPorValor(this.parametricaProductoPara, productoEntregado.ProductoPara);
 
@@ -404,7 +405,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                         productoDespachado.UnidadMedida = this.ConvertirValorCampo<string>(registro["UNIDADMEDIDA"], "UNIDADMEDIDA", numeroFila, false, nombreHoja);
                        
                         productoDespachado.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaBienInteresFiscal, productoDespachado.BienInteresFiscal);
-                        productoDespachado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaTipoEnvase, productoDespachado.UnidadMedida);
+                        productoDespachado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaUnidadMedida, productoDespachado.UnidadMedida);
 
                         productosDespachados.Add(productoDespachado);
 
@@ -453,7 +454,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                         // the ProductosIce catalogue, while the dispatch sheets use
                         // ProductosInteresFiscal.
                         productoEntregado.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaProductosIce, productoEntregado.BienInteresFiscal);
-                        productoEntregado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaTipoEnvase, productoEntregado.UnidadMedida);
+                        productoEntregado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaUnidadMedida, productoEntregado.UnidadMedida);
 
                     productosEntregados.Add(productoEntregado);
 
@@ -502,7 +503,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                         productoRecogido.UnidadMedida = this.ConvertirValorCampo<string>(registro["UNIDADMEDIDA"], "UNIDADMEDIDA", numeroFila, false, nombreHoja);
                        
                         productoRecogido.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaProductosIce, productoRecogido.BienInteresFiscal);
-                        productoRecogido.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaTipoEnvase, productoRecogido.UnidadMedida);
+                        productoRecogido.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaUnidadMedida, productoRecogido.UnidadMedida);
 
                         productosRecogidos.Add(productoRecogido);
 
@@ -548,7 +549,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                         productoRetornado.UnidadMedida = this.ConvertirValorCampo<string>(registro["UNIDADMEDIDA"], "UNIDADMEDIDA", numeroFila, false, nombreHoja);
                         
                         productoRetornado.CodigoBienInteresFiscal = this.ObtenerCodigoEnteroPorValor(this.parametricaProductosIce, productoRetornado.BienInteresFiscal);
-                        productoRetornado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaTipoEnvase, productoRetornado.UnidadMedida);
+                        productoRetornado.CodigoUnidadMedida = this.ObtenerCodigoEnteroPorValor(this.parametricaUnidadMedida, productoRetornado.UnidadMedida);
 
                         productosRetornados.Add(productoRetornado);
 
@@ -619,14 +620,14 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 throw new Exception("Especifique el nombre y la ruta del archivo de excel");
             }
 
-            this.Abrir(rutaArchivoExcel);
-
             DataTable tabla;
             Excel.Worksheet hoja = null;
             Excel.Range range = null;
 
             try
             {
+                this.Abrir(rutaArchivoExcel);
+
                 // Obtiene la hoja principal.
                 hoja = this.ObtenerHoja(nombreHoja);
                 // Only A2 decides whether there is data: an empty A2 gives an empty table even if
@@ -715,6 +716,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
 
                 range = null;
                 hoja = null;
+                this.libro = null;
+                this.aplicacion = null;
             }
 
             return tabla;

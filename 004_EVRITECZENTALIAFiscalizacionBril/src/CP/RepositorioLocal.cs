@@ -20,6 +20,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
         private const string InitVector = "tu89geji340t89u2";  // 16 bytes
         private const string Llave = "CLAVE_PLACEHOLDER";
         private const int Keysize = 256;
+        private static readonly Random Aleatorio = new Random();
 
         #region Propiedades
 
@@ -166,8 +167,11 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 credencialFormulario.CodigoFormulario = "4116";
                 credencialFormulario.Fecha = DateTime.Now;
                 credencialFormulario.Nit = Convert.ToString(formulario4116.Cabecera.Nit);
-                credencialFormulario.NumeroOrden = GeneraNumeroOrden(Convert.ToInt64(credencialFormulario.Nit));
-                NumeroOrdenFormulario = credencialFormulario.NumeroOrden;
+                if (string.IsNullOrEmpty(credencialFormulario.NumeroOrden))
+                {
+                    credencialFormulario.NumeroOrden = GeneraNumeroOrden(Convert.ToInt64(credencialFormulario.Nit));
+                    NumeroOrdenFormulario = credencialFormulario.NumeroOrden;
+                }
 
                 if (string.IsNullOrEmpty(credencialFormulario.NombreArchivo))
                 {
@@ -294,7 +298,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 {
                     try
                     {
-                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new EnlazadorTiposFormulario() };
                         Wrapper4115 wrapper = (Wrapper4115)(binaryFormatter.Deserialize(stream));
                         stream.Close();
                         formulario4115 = wrapper.Formulario4115;
@@ -323,7 +327,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 {
                     try
                     {
-                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new EnlazadorTiposFormulario() };
                         Wrapper4116 wrapper = (Wrapper4116)(binaryFormatter.Deserialize(stream));
                         stream.Close();
                         formulario4116 = wrapper.Formulario4116;
@@ -351,7 +355,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 {
                     using (Stream stream = File.Open(Path.Combine(CarpetaFormulariosActivos, nombreArchivo), FileMode.Open))
                     {
-                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new EnlazadorTiposFormulario() };
                         Wrapper4116 wrapper = (Wrapper4116)(binaryFormatter.Deserialize(stream));
                         credencialFormulario = wrapper.CredencialFormulario;
                     }
@@ -362,7 +366,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     {
                         using (Stream stream = File.Open(Path.Combine(CarpetaFormulariosActivos, nombreArchivo), FileMode.Open))
                         {
-                            var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            var binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter() { Binder = new EnlazadorTiposFormulario() };
                             Wrapper4115 wrapper = (Wrapper4115)(binaryFormatter.Deserialize(stream));
                             credencialFormulario = wrapper.CredencialFormulario;
                         }
@@ -414,7 +418,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
         public string GeneraNumeroOrden(long nit)
         {
             string inicial = Convert.ToString(nit).Substring(0, 3);;
-            string aleatorio = Convert.ToString(new Random().Next(100, 999));
+            string aleatorio = Convert.ToString(Aleatorio.Next(100, 999));
             DateTime dtFecha = DateTime.Now;
             string numeroFecha = Convert.ToString(dtFecha.Year + dtFecha.Month + dtFecha.Day + dtFecha.Hour + dtFecha.Minute + dtFecha.Second + dtFecha.Millisecond);
             string numero = string.Format("{0}{1}{2}", inicial, aleatorio, numeroFecha );
@@ -618,7 +622,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[4] = "NOMBRE_PRODUCTO_VC";
                     cabeceraDatos[4] = pd.Producto.Nombre;
                     cabeceraEncabezado[5] = "CANTIDAD_TRANSPORTADA_NB";
-                    cabeceraDatos[5] = Convert.ToString(pd.Producto.Cantidad);
+                    cabeceraDatos[5] = Convert.ToString(pd.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[6] = "TIPO_ENVASE_VC";
                     cabeceraDatos[6] = Convert.ToString(pd.Producto.TipoEnvase);
                     cabeceraEncabezado[7] = "CAPACIDAD_ENVASE_NB";
@@ -636,7 +640,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[13] = "NRO_AUTORIZACION_NB";
                     cabeceraDatos[13] = Convert.ToString(pd.Producto.NumeroAutorizacion); 
                     cabeceraEncabezado[14] = "IMPORTE_NB";
-                    cabeceraDatos[14] = Convert.ToString(pd.Importe);
+                    cabeceraDatos[14] = Convert.ToString(pd.Importe).Replace(",", ".");
                     cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
@@ -654,7 +658,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[4] = "NOMBRE_PRODUCTO_VC";
                     cabeceraDatos[4] = pe.Producto.Nombre;
                     cabeceraEncabezado[5] = "CANTIDAD_TRANSPORTADA_NB";
-                    cabeceraDatos[5] = Convert.ToString(pe.Producto.Cantidad);
+                    cabeceraDatos[5] = Convert.ToString(pe.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[6] = "TIPO_ENVASE_VC";
                     cabeceraDatos[6] = Convert.ToString(pe.Producto.TipoEnvase);
                     cabeceraEncabezado[7] = "CAPACIDAD_ENVASE_NB";
@@ -672,7 +676,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[13] = "NRO_AUTORIZACION_NB";
                     cabeceraDatos[13] = Convert.ToString(pe.Producto.NumeroAutorizacion); 
                     cabeceraEncabezado[14] = "IMPORTE_NB";
-                    cabeceraDatos[14] = Convert.ToString(pe.Importe);
+                    cabeceraDatos[14] = Convert.ToString(pe.Importe).Replace(",", ".");
+                    cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
 
@@ -715,7 +720,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[4] = "NOMBRE_PRODUCTO_VC";
                     cabeceraDatos[4] = pe.Producto.Nombre;
                     cabeceraEncabezado[5] = "CANTIDAD_TRANSPORTADA_NB";
-                    cabeceraDatos[5] = Convert.ToString(pe.Producto.Cantidad);
+                    cabeceraDatos[5] = Convert.ToString(pe.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[6] = "TIPO_ENVASE_VC";
                     cabeceraDatos[6] = Convert.ToString(pe.Producto.TipoEnvase);
                     cabeceraEncabezado[7] = "CAPACIDAD_ENVASE_NB";
@@ -733,7 +738,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[13] = "NRO_AUTORIZACION_NB";
                     cabeceraDatos[13] = Convert.ToString(pe.Producto.NumeroAutorizacion);
                     cabeceraEncabezado[14] = "IMPORTE_NB";
-                    cabeceraDatos[14] = Convert.ToString(pe.Importe);
+                    cabeceraDatos[14] = Convert.ToString(pe.Importe).Replace(",", ".");
                     cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
@@ -950,8 +955,10 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                                 formulario4115.Cabecera.Acuse = credencial.NumeroAcuse = numeroAcuse;
                                 formulario4115.Cabecera.FechaEnvio = fechaEnvio;
                                 formulario4115.Cabecera.CodigoSeguridad = codigoSeguridad;
-                                GuardarFormulario(formulario4115, credencial);
-                                ++cantidadFormulariosActualizados;
+                                if (GuardarFormulario(formulario4115, credencial))
+                                {
+                                    ++cantidadFormulariosActualizados;
+                                }
                             }
                         }
                     }
@@ -968,8 +975,10 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                                 formulario4116.Cabecera.Acuse = credencial.NumeroAcuse = numeroAcuse;
                                 credencial.CrearNroOrden = false;
                                 credencial.EstadoRectificacion = 4;
-                                GuardarFormulario(formulario4116, credencial);
-                                ++cantidadFormulariosActualizados;
+                                if (GuardarFormulario(formulario4116, credencial))
+                                {
+                                    ++cantidadFormulariosActualizados;
+                                }
                             }
                         }
                     }
@@ -1002,11 +1011,18 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 string nuevoNombreArchivo = Path.Combine(CarpetaFormulariosArchivados, nombreArchivo);
                 File.Move(Path.Combine(CarpetaFormulariosActivos, nombreArchivo), nuevoNombreArchivo);
                 CredencialFormulario credencial = new CredencialFormulario();
+                Formulario4115 formulario4115 = new Formulario4115();
                 Formulario4116 formulario4116 = new Formulario4116();
-                RecuperaFormulario(nuevoNombreArchivo, ref formulario4116, ref credencial);
-                credencial.Estado = Estado.Archivado;
-                GuardarFormulario(nuevoNombreArchivo, formulario4116, credencial);
-                archivo = true;
+                if (RecuperaFormulario(nuevoNombreArchivo, ref formulario4115, ref credencial))
+                {
+                    credencial.Estado = Estado.Archivado;
+                    archivo = GuardarFormulario(nuevoNombreArchivo, formulario4115, credencial);
+                }
+                else if (RecuperaFormulario(nuevoNombreArchivo, ref formulario4116, ref credencial))
+                {
+                    credencial.Estado = Estado.Archivado;
+                    archivo = GuardarFormulario(nuevoNombreArchivo, formulario4116, credencial);
+                }
             }
             catch (Exception)
             {
@@ -1210,11 +1226,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(pe.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(pe.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(pe.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(pe.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
                     cabeceraDatos[11] = Convert.ToString(pe.Producto.TipoEnvase);
+                    cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
 
@@ -1239,11 +1256,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(pr.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(pr.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(pr.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(pr.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
                     cabeceraDatos[11] = Convert.ToString(pr.Producto.TipoEnvase);
+                    cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
 
@@ -1268,11 +1286,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(rp.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(rp.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(rp.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(rp.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
                     cabeceraDatos[11] = Convert.ToString(rp.Producto.TipoEnvase);
+                    cabecera = string.Join("|", cabeceraEncabezado);
                     cuerpoRegistro[contador++] = string.Join("|", cabeceraDatos);
                 }
                 GeneraArchivoFisico("4115_PRODUCTOS.TXT", cabecera, cuerpoRegistro);
@@ -1322,7 +1341,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(pe.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(pe.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(pe.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(pe.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
@@ -1352,7 +1371,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(pr.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(pr.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(pr.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(pr.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
@@ -1382,7 +1401,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     cabeceraEncabezado[8] = "TOTAL_UNIDADES_PRODUCTO_NB";
                     cabeceraDatos[8] = Convert.ToString(rp.Producto.TotalUnidadesProducto);
                     cabeceraEncabezado[9] = "CANTIDAD_TOTAL_NB";
-                    cabeceraDatos[9] = Convert.ToString(rp.Producto.Cantidad);
+                    cabeceraDatos[9] = Convert.ToString(rp.Producto.Cantidad).Replace(",", ".");
                     cabeceraEncabezado[10] = "COD_UNIDAD_MEDIDA_NB";
                     cabeceraDatos[10] = Convert.ToString(rp.Producto.CodigoUnidadMedida);
                     cabeceraEncabezado[11] = "TIPO_ENVASE_VC";
@@ -1510,7 +1529,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
             }
             catch (Exception)
             {
-                exitoso = false;
+                throw;
             }
 
             return exitoso;
@@ -1537,6 +1556,42 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
             newFile.Write(bytes, 0, bytes.Length);
             newFile.Flush();
             newFile.Close();
+        }
+
+        #endregion
+
+        #region EnlazadorTiposFormulario
+
+        /// <summary>
+        /// Deja que BinaryFormatter cree solo los tipos de los que se compone un formulario guardado: los
+        /// de esta librería, sus listas y arreglos, y valores simples. Un archivo que nombra otro tipo no se lee.
+        /// </summary>
+        private sealed class EnlazadorTiposFormulario : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type tipo = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                if (tipo == null || !Permitido(tipo))
+                {
+                    throw new System.Runtime.Serialization.SerializationException(string.Format("El tipo '{0}' no es parte de un formulario.", typeName));
+                }
+                return tipo;
+            }
+
+            private static bool Permitido(Type tipo)
+            {
+                if (tipo.IsArray)
+                {
+                    return Permitido(tipo.GetElementType());
+                }
+                if (tipo.IsGenericType)
+                {
+                    Type generico = tipo.GetGenericTypeDefinition();
+                    return (generico == typeof(List<>) || generico == typeof(Nullable<>)) && tipo.GetGenericArguments().All(Permitido);
+                }
+                return tipo.Assembly == typeof(RepositorioLocal).Assembly || tipo.IsPrimitive || tipo == typeof(string) || tipo == typeof(decimal) ||
+                       tipo == typeof(DateTime) || tipo == typeof(System.ComponentModel.PropertyChangedEventHandler);
+            }
         }
 
         #endregion
