@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ;
 using ServidorRecolector;
 using Xunit;
@@ -103,6 +104,21 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             var catalogo = new CatalogoProducto();
             cliente.ActualizarCatalogo(ref catalogo);
             Assert.NotNull(catalogo);
+        }
+
+        [Fact]
+        public void CadaOperacionDeAmbosProxiesTieneSuAccionEnElEspacioDelServicio()
+        {
+            foreach (Type contrato in new[] { typeof(Recolector.RepositorioContrato), typeof(RepositorioContrato) })
+            {
+                var descripcion = ContractDescription.GetContract(contrato);
+                Assert.All(descripcion.Operations, operacion =>
+                {
+                    string accion = operacion.Messages[0].Action;
+                    Assert.StartsWith(descripcion.Namespace + ".", accion);
+                    Assert.DoesNotContain("..", accion);
+                });
+            }
         }
 
         [Fact]

@@ -3,7 +3,7 @@ namespace EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector {
     [System.ServiceModel.ServiceContractAttribute(Namespace="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio", ConfigurationName="Recolector.RepositorioContrato")]
     public interface RepositorioContrato {
         
-        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio..ContratoServicio.Recepcion" +
+        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.Recepcion" +
             "", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RecepcionRespon" +
             "se")]
         EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.RecepcionarPaqueteResponse RecepcionarPaquete(EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ.RecepcionarPaqueteRequest request);
@@ -28,7 +28,7 @@ namespace EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector {
             "oContrato/ObtenerFormulario4116Response")]
         EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.ObtenerFormulario4116Response ObtenerFormulario4116(EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.ObtenerFormulario4116Request request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="ObtenerFormulario4115", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio/Repositori" +
+        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RepositorioContrato.ObtenerFormulario4115", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio/Repositori" +
             "oContrato/ObtenerFormulario4115Response")]
         EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.ObtenerFormulario4115Response ObtenerFormulario4115(EVRITEC.Galileo.General.RecolectorFormularios.AS.Recolector.ObtenerFormulario4115Request request);
         

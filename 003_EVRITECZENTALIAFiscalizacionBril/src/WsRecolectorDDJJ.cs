@@ -328,7 +328,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
     [System.ServiceModel.ServiceContractAttribute(Namespace="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio", ConfigurationName="RecolectorDDJJ.RepositorioContrato")]
     public interface RepositorioContrato {
         
-        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio..ContratoServicio.Recepcion", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RecepcionResponse" +
+        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.Recepcion", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RecepcionResponse" +
             "")]
         RecolectorDDJJ.RecepcionarPaqueteResponse RecepcionarPaquete(RecolectorDDJJ.RecepcionarPaqueteRequest request);
         
@@ -352,7 +352,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.AS.RecolectorDDJJ {
             "o/ObtenerFormulario4116Response")]
         RecolectorDDJJ.ObtenerFormulario4116Response ObtenerFormulario4116(RecolectorDDJJ.ObtenerFormulario4116Request request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="ObtenerFormulario4115", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio/RepositorioContrat" +
+        [System.ServiceModel.OperationContractAttribute(Action="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio.RepositorioContrato.ObtenerFormulario4115", ReplyAction="urn:EVRITEC.Galileo.Fiscalizacion.Transito.Repositorio.ContratoServicio/RepositorioContrat" +
             "o/ObtenerFormulario4115Response")]
         RecolectorDDJJ.ObtenerFormulario4115Response ObtenerFormulario4115(RecolectorDDJJ.ObtenerFormulario4115Request request);
         
