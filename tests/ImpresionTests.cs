@@ -26,6 +26,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
             Assert.Equal("DISTRIBUIDORA ORURO", Valor(documento, "txtNombreDestinatario1"));
             Assert.Equal("ALCOHOL ETILICO", Valor(documento, "R10_Fila2_Val2"));
             Assert.Equal("PLACA-1", Valor(documento, "txtPlaca"));
+            Assert.Equal("NOMBRES Y APELLIDOS O RAZON SOCIAL", documento.SelectSingleNode("//casilla[@id='txtNombreDestinatario1']/titulo/@texto").Value);
         }
 
         [Fact]
@@ -44,10 +45,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
         public void XmlMasivoConElSufijoEnCadaId()
         {
             XmlDocument documento4115 = generador.GeneraXML4115Masivo(Formularios.Nuevo4115());
-            XmlDocument documento4116 = generador.GeneraXML4116Masivo(Formularios.Nuevo4116());
+            // Six legs: the fifth and sixth go to the annex.
+            var formulario4116 = Formularios.Nuevo4116();
+            for (int i = 0; i < 2; i++)
+                formulario4116.ColeccionTransporte.AddRange(Formularios.Nuevo4116().ColeccionTransporte);
+            XmlDocument documento4116 = generador.GeneraXML4116Masivo(formulario4116);
             Assert.Equal("1023456789", Valor(documento4115, "txtNIT_[i]"));
             Assert.Equal("CERVEZA PILSENER", Valor(documento4115, "R10_[i]_Fila1_Val2"));
             Assert.Equal("CONDUCTOR 2", Valor(documento4116, "txtNombreTransportista2_[i]"));
+            Assert.Equal("CONDUCTOR 1", Valor(documento4116, "txtNombreTransportista5_[i]"));
+            Assert.Equal("NOMBRES Y APELLIDOS O RAZON SOCIAL", documento4115.SelectSingleNode("//casilla[@id='txtNombreDestinatario1_[i]']/titulo/@texto").Value);
             foreach (var documento in new[] { documento4115, documento4116 })
             {
                 var ids = documento.SelectNodes("//casilla/@id").Cast<XmlNode>().Select(n => n.Value).Where(id => id != string.Empty).ToList();
@@ -78,12 +85,14 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.Tests
         [Fact]
         public void TransformaStringXmlConUnaHojaEnDisco()
         {
-            string xml = generador.GeneraXML4115(Formularios.Nuevo4115()).OuterXml;
+            var formulario = Formularios.Nuevo4115();
+            formulario.Cabecera.NombreRazonSocial = "COMPAÑÍA ANDINA SRL";
+            string xml = generador.GeneraXML4115(formulario).OuterXml;
             string hoja = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImprimirWeb.xslt");
 
             string html = new TransformaStringXml(xml, hoja).GenerarHTML();
             Assert.Contains("<table", html);
-            Assert.Contains("COMERCIAL ANDINA SRL", html);
+            Assert.Contains("COMPAÑÍA ANDINA SRL", html);
             Assert.Equal(string.Empty, new TransformaStringXml(xml, hoja + ".no-existe").GenerarHTML());
         }
 

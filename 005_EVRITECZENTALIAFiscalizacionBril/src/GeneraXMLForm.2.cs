@@ -138,7 +138,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The FECHA DE ENVIO box is a container. The day, month and year boxes below are
             // nested in a row appended to this casilla, not to fila011, so they render inside it.
-            casilla1 = AgregarCasilla(doc, fila011, "txtFechaEnvio", string.Empty, "30", "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
+            casilla1 = AgregarCasilla(doc, fila011, "txtFechaEnvio", string.Empty, string.Empty, "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
             AgregarTitulo(doc, casilla1, "FECHA DE ENVIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             // This row is appended to the date casilla rather than to the rubro. That is what
             // places DIA, MES and ANO under the FECHA DE ENVIO heading.
@@ -148,7 +148,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             int ano = 0;
             // When the test fails, the three date boxes print "0" rather than being left empty,
             // because the ints start at zero.
-            if (string.IsNullOrEmpty(form4116.Cabecera.FechaEnvio.ToString()) == false)
+            if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
                 dia = form4116.Cabecera.FechaEnvio.Day;
                 mes = form4116.Cabecera.FechaEnvio.Month;
@@ -597,8 +597,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             numaux = (string)nit == null ? string.Empty : (string)nit.ToString();
             casilla1 = AgregarCasilla(doc, fila011, "txtNIT_A", string.Empty, numaux, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
-            // The annex date container gets an empty value where the main form used "30". The day,
-            // month and year are still filled below.
+            // The annex date container, like the main form's, gets an empty value. The day, month
+            // and year are still filled below.
             casilla1 = AgregarCasilla(doc, fila011, "txtFechaEnvio_A", string.Empty, string.Empty, "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
             AgregarTitulo(doc, casilla1, "FECHA DE ENVIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             fila0111 = AgregarFila(doc, casilla1, "1", string.Empty, "3", string.Empty, string.Empty, string.Empty);
@@ -607,7 +607,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             dia = 0;
             mes = 0;
             ano = 0;
-            if (string.IsNullOrEmpty(form4116.Cabecera.FechaEnvio.ToString()) == false)
+            if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
                 dia = form4116.Cabecera.FechaEnvio.Day;
                 mes = form4116.Cabecera.FechaEnvio.Month;

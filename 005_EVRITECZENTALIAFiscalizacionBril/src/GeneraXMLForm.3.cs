@@ -92,10 +92,9 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
               int dia;
               int mes;
               int gestion;            
-              // FechaEnvio is a DateTime, so its text is never empty and the day, month and year
-              // are always taken from it. The zeros in the else branch are only placeholders for
-              // the print.
-              if (!string.IsNullOrEmpty(form4115.Cabecera.FechaEnvio.ToString()))
+              // A form never sent has the default FechaEnvio, and then the day, month and year
+              // print as zeros.
+              if (form4115.Cabecera.FechaEnvio != DateTime.MinValue)
               {
                   DateTime dtFechaEnvio = form4115.Cabecera.FechaEnvio;
                   dia = dtFechaEnvio.Day;
@@ -209,9 +208,9 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
               string sNombreCompradorDestinatario = form4115.PuntoDespacho.NombreRazonSocialComprador != null ? 
                                                                 form4115.PuntoDespacho.NombreRazonSocialComprador : string.Empty;
               columnaA = AgregarCasilla(doc, filaA, "txtNombreDestinatario1_[i]", "", sNombreCompradorDestinatario, "txt", "titulo", "01", "3", "100%", "", "no", "1", "left");
-              // This title is attached to the rubro with a span of 3 rather than to the casilla,
-              // so it heads the whole row in rubro 6.
-              AgregarTitulo(doc, rubro1node, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "3", "");
+              // This title belongs to the recipient's name casilla, which spans the 3 columns of
+              // the row.
+              AgregarTitulo(doc, columnaA, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "3", "");
               
               //Crear subrubro3 de datos de destinatario NIT , DOMICILIO 
               filaA = AgregarFila(doc, rubro1node, "2", "normal", "2", "", "", "");

@@ -120,7 +120,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             this.AgregarTitulo(xmlDocument, parentNode3, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The FECHA DE ENVIO casilla is a container. Its day, month and year boxes go into a
             // nested fila created on the casilla itself.
-            System.Xml.XmlNode textBox1 = this.AgregarCasilla(xmlDocument, fila2, "txtFechaEnvio_[i]", string.Empty, "30", "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
+            System.Xml.XmlNode textBox1 = this.AgregarCasilla(xmlDocument, fila2, "txtFechaEnvio_[i]", string.Empty, string.Empty, "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
             this.AgregarTitulo(xmlDocument, textBox1, "FECHA DE ENVIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             System.Xml.XmlNode fila3 = this.AgregarFila(xmlDocument, textBox1, "1", string.Empty, "3", string.Empty, string.Empty, string.Empty);
             int num1 = 0;
@@ -128,7 +128,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             int num3 = 0;
             // Day, month and year are printed as plain integers with no zero padding; for example,
             // day 5 of month 3 prints "5" and "3". They stay 0 when the condition is false.
-            if (!string.IsNullOrEmpty(form4116.Cabecera.FechaEnvio.ToString()))
+            if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
                 num1 = form4116.Cabecera.FechaEnvio.Day;
                 num2 = form4116.Cabecera.FechaEnvio.Month;
@@ -713,7 +713,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             int num4 = 0;
             int num5 = 0;
             int num6 = 0;
-            if (!string.IsNullOrEmpty(form4116.Cabecera.FechaEnvio.ToString()))
+            if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
                 num4 = form4116.Cabecera.FechaEnvio.Day;
                 num5 = form4116.Cabecera.FechaEnvio.Month;

@@ -312,12 +312,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // Company fields in segment B are written even when null, as empty strings.
             val1 = transporte.EmpresaTransportadora != null ? transporte.EmpresaTransportadora : string.Empty;
-            nodoCasilla = AgregarCasilla(xmlDoc, nodoFila, "txtNombreTransp4", string.Empty, val1, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(xmlDoc, nodoFila, "txtNombreTransp" + tramo, string.Empty, val1, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
 
             AgregarTitulo(xmlDoc, nodoCasilla, "NOMBRE O RAZON SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             val1 = transporte.NitEmpresaTransportadora != null ? transporte.NitEmpresaTransportadora.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(xmlDoc, nodoFila, "txtNITTransp4", string.Empty, val1, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(xmlDoc, nodoFila, "txtNITTransp" + tramo, string.Empty, val1, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
 
             AgregarTitulo(xmlDoc, nodoCasilla, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 

@@ -36,7 +36,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // Every nullable text field is turned into an empty string so each cell is still
             // created and the form layout stays the same when the data is missing.
             dato = transporte.Conductor != null ? transporte.Conductor : string.Empty;
-            XmlNode elemCasillaTramo = AgregarCasilla(xmlDoc, elemFilaTramos, "txtNombreTransportista" + tramo, string.Empty, dato,
+            XmlNode elemCasillaTramo = AgregarCasilla(xmlDoc, elemFilaTramos, "txtNombreTransportista" + tramo + "_[i]", string.Empty, dato,
                                                       "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(xmlDoc, elemCasillaTramo, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 

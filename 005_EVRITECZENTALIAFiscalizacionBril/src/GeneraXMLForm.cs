@@ -139,7 +139,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // Day, Month and Year are printed unpadded, so 5 March 2014 shows as "5", "3" and
             // "2014".
-            if (!string.IsNullOrEmpty(form4115.Cabecera.FechaEnvio.ToString()))
+            if (form4115.Cabecera.FechaEnvio != System.DateTime.MinValue)
             {
                 diaFechaEnvio = form4115.Cabecera.FechaEnvio.Day;
                 mesFechaEnvio = form4115.Cabecera.FechaEnvio.Month;
@@ -234,7 +234,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // Only one recipient is printed, taken from the buyer fields of PuntoDespacho, even
             // when VARIOS is marked.
             nodoCasilla = AgregarCasilla(documento, nodoFilaV01, "txtNombreDestinatario1", string.Empty, codParteCodControl, "txt", "titulo", "01", "3", "100%", string.Empty, "no", "1", "left");
-            AgregarTitulo(documento, nodoRubroV, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "3", string.Empty);
+            AgregarTitulo(documento, nodoCasilla, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "3", string.Empty);
 
             XmlNode nodoFilaV02 = AgregarFila(documento, nodoRubroV, "2", "normal", "2", string.Empty, string.Empty, string.Empty);
 
@@ -415,7 +415,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             mesFechaEnvio = 0;
             gestionFechaEnvio = 0;
 
-            if (!string.IsNullOrEmpty(form4115.Cabecera.FechaEnvio.ToString()))
+            if (form4115.Cabecera.FechaEnvio != System.DateTime.MinValue)
             {
                 diaFechaEnvio = form4115.Cabecera.FechaEnvio.Day;
                 mesFechaEnvio = form4115.Cabecera.FechaEnvio.Month;
@@ -591,7 +591,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             XmlNode nodoRubroXVII = AgregarRubro(documento, nodoPagina, "22", "22", "normal", "100%", "no");
             XmlNode nodoFilaXVII01 = AgregarFila(documento, nodoRubroXVII, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            nodoCasilla = AgregarCasilla(documento, nodoFilaXVII01, "imgLogo_A", "6", "Codigo.png", "img", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(documento, nodoFilaXVII01, "imgCodigo_A", "6", "Codigo.png", "img", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
 
             // The document is returned unsaved, and the caller is responsible for transforming or
             // writing it.

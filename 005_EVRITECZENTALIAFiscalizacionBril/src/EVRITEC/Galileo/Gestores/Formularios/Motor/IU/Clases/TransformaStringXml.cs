@@ -49,11 +49,11 @@ namespace EVRITEC.Galileo.Gestores.Formularios.Motor.IU.Clases
 
             StringBuilder htmlResultado = new StringBuilder();
 
-            // ASCII encoding turns every non-ASCII character, such as accented letters, into '?'
-            // before parsing.
-            byte[] byteArray = Encoding.ASCII.GetBytes(StrXml);
+            // The text is parsed as UTF-8 through a reader, so accented and other non-ASCII
+            // characters survive whatever encoding the XML declaration names.
+            byte[] byteArray = Encoding.UTF8.GetBytes(StrXml);
             MemoryStream stream = new MemoryStream(byteArray);
-            XmlTextReader reader = new XmlTextReader(stream);
+            XmlTextReader reader = new XmlTextReader(new StreamReader(stream, Encoding.UTF8));
             reader.XmlResolver = null;
 
             XmlTextWriter writer = new XmlTextWriter(new StringWriter(htmlResultado));
