@@ -72,7 +72,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("numeroOrden");
             // The form's order number is shown on the header because nroOrdenVisible is "si".
-            string numaux = (string)form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : (string)form4116.Cabecera.NumeroOrden.ToString();
+            string numaux = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
             attribute.Value = numaux;
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("nroOrdenVisible");
@@ -125,7 +125,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             XmlNode fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             numaux = string.Empty;
             // A null name becomes an empty string so the box still renders.
-            numaux = ((string)form4116.Cabecera.NombreRazonSocial == null ? string.Empty : (string)form4116.Cabecera.NombreRazonSocial);
+            numaux = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
             XmlNode casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial", string.Empty, numaux, "lbl", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
 
             // Rubro 2 carries the NIT, the FECHA DE ENVIO container and the DDJJ ORIGINAL mark in
@@ -133,7 +133,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             rubro1 = AgregarRubro(doc, page, "2", "02", "normal", "100%", "no");
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             string nit = form4116.Cabecera.Nit.ToString();
-            numaux = (string)nit == null ? string.Empty : (string)nit.ToString();
+            numaux = nit == null ? string.Empty : nit.ToString();
             casilla1 = AgregarCasilla(doc, fila011, "txtNIT", string.Empty, numaux, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The FECHA DE ENVIO box is a container. The day, month and year boxes below are
@@ -204,7 +204,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 // printed in its decimal form. For example, paux 1234 prints as "1234".
                 numaux = "4116";
                 nro = (paux.ToString());
-                justificacionTMP = ((string)form4116.Cabecera.MotivoRectificacion == null ? string.Empty : (string)form4116.Cabecera.MotivoRectificacion);
+                justificacionTMP = (form4116.Cabecera.MotivoRectificacion == null ? string.Empty : form4116.Cabecera.MotivoRectificacion);
                 // The reason is passed through SeparadorPalabras with a width of 90 and then
                 // trimmed. This keeps the long text within the 75% JUSTIFICACIÓN box. A null
                 // reason becomes an empty string first, so the separator never receives null.
@@ -275,15 +275,15 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "3", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             // Entry 0 is read with no count check, so an empty transport collection throws here.
-            Conductor = ((string)form4116.ColeccionTransporte[0].Conductor == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Conductor);
+            Conductor = (form4116.ColeccionTransporte[0].Conductor == null ? string.Empty : form4116.ColeccionTransporte[0].Conductor);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransportista", string.Empty, Conductor, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            CI = ((string)form4116.ColeccionTransporte[0].CI == null ? string.Empty : (string)form4116.ColeccionTransporte[0].CI);
+            CI = (form4116.ColeccionTransporte[0].CI == null ? string.Empty : form4116.ColeccionTransporte[0].CI);
             casilla1 = AgregarCasilla(doc, fila0115, "txtCITransp", string.Empty, CI, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "DOCUMENTO DE IDENTIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            Nacionalidad = ((string)form4116.ColeccionTransporte[0].Nacionalidad == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Nacionalidad);
+            Nacionalidad = (form4116.ColeccionTransporte[0].Nacionalidad == null ? string.Empty : form4116.ColeccionTransporte[0].Nacionalidad);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNacionalidad", string.Empty, Nacionalidad, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -293,12 +293,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             fila0115 = AgregarFila(doc, rubro1, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            EmpresaTransportadora = ((string)form4116.ColeccionTransporte[0].EmpresaTransportadora == null ? string.Empty : (string)form4116.ColeccionTransporte[0].EmpresaTransportadora);
+            EmpresaTransportadora = (form4116.ColeccionTransporte[0].EmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].EmpresaTransportadora);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransp", string.Empty, EmpresaTransportadora, "lbl", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             // The NIT is tested for null before ToString, so a missing NIT prints empty.
-            NitEmpresaTransportadora = ((string)form4116.ColeccionTransporte[0].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString());
+            NitEmpresaTransportadora = (form4116.ColeccionTransporte[0].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString());
             casilla1 = AgregarCasilla(doc, fila0115, "txtNITTransp", string.Empty, NitEmpresaTransportadora, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -306,19 +306,19 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             fila0115 = AgregarFila(doc, rubro1, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            Placa = ((string)form4116.ColeccionTransporte[0].Placa == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Placa);
+            Placa = (form4116.ColeccionTransporte[0].Placa == null ? string.Empty : form4116.ColeccionTransporte[0].Placa);
             casilla1 = AgregarCasilla(doc, fila0115, "txtPlaca", string.Empty, Placa, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            PaisPlaca = ((string)form4116.ColeccionTransporte[0].PaisPlaca == null ? string.Empty : (string)form4116.ColeccionTransporte[0].PaisPlaca);
+            PaisPlaca = (form4116.ColeccionTransporte[0].PaisPlaca == null ? string.Empty : form4116.ColeccionTransporte[0].PaisPlaca);
             casilla1 = AgregarCasilla(doc, fila0115, "txtPaisPlaca", string.Empty, PaisPlaca, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            TipoVehiculo = ((string)form4116.ColeccionTransporte[0].TipoVehiculo == null ? string.Empty : (string)form4116.ColeccionTransporte[0].TipoVehiculo);
+            TipoVehiculo = (form4116.ColeccionTransporte[0].TipoVehiculo == null ? string.Empty : form4116.ColeccionTransporte[0].TipoVehiculo);
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoVehiculo", string.Empty, TipoVehiculo, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            Marca = ((string)form4116.ColeccionTransporte[0].Marca == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Marca);
+            Marca = (form4116.ColeccionTransporte[0].Marca == null ? string.Empty : form4116.ColeccionTransporte[0].Marca);
             casilla1 = AgregarCasilla(doc, fila0115, "txtMarca", string.Empty, Marca, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -326,7 +326,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // 30 with unit "TN" prints "30 TN". A null unit leaves a trailing space, and the
             // number follows the current culture's formatting.
             Capacidad = form4116.ColeccionTransporte[0].Capacidad.ToString();
-            UnidadMedida = ((string)form4116.ColeccionTransporte[0].UnidadMedida == null ? string.Empty : (string)form4116.ColeccionTransporte[0].UnidadMedida);
+            UnidadMedida = (form4116.ColeccionTransporte[0].UnidadMedida == null ? string.Empty : form4116.ColeccionTransporte[0].UnidadMedida);
 
             casilla1 = AgregarCasilla(doc, fila0115, "txtCapacidadCarga", string.Empty, Capacidad.ToString() + " " + UnidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -339,7 +339,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // The main form's transport-type box takes TipoTransporte. The annex leg boxes further
             // down take PorVia for the same caption, so the two can print different text for leg
             // 1.
-            PorVia = ((string)form4116.ColeccionTransporte[0].TipoTransporte == null ? string.Empty : (string)form4116.ColeccionTransporte[0].TipoTransporte);
+            PorVia = (form4116.ColeccionTransporte[0].TipoTransporte == null ? string.Empty : form4116.ColeccionTransporte[0].TipoTransporte);
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoTransporte", string.Empty, PorVia, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
             #endregion
 
@@ -361,13 +361,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             string CalleAvenidaPO = string.Empty;
             string NumeroDomicilioPO = string.Empty;
             string ZonaPO = string.Empty;
-            PaisPO = ((string)form4116.PuntosDespacho.PuntoSalida.Pais == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.Pais);
-            DepartamentoPO = ((string)form4116.PuntosDespacho.PuntoSalida.Departamento == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.Departamento);
-            ProvinciaPO = ((string)form4116.PuntosDespacho.PuntoSalida.Provincia == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.Provincia);
-            MunicipioPO = ((string)form4116.PuntosDespacho.PuntoSalida.Municipio == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.Municipio);
-            CalleAvenidaPO = ((string)form4116.PuntosDespacho.PuntoSalida.CalleAvenida == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.CalleAvenida);
-            NumeroDomicilioPO = ((string)form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio);
-            ZonaPO = ((string)form4116.PuntosDespacho.PuntoSalida.Zona == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoSalida.Zona);
+            PaisPO = (form4116.PuntosDespacho.PuntoSalida.Pais == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Pais);
+            DepartamentoPO = (form4116.PuntosDespacho.PuntoSalida.Departamento == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Departamento);
+            ProvinciaPO = (form4116.PuntosDespacho.PuntoSalida.Provincia == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Provincia);
+            MunicipioPO = (form4116.PuntosDespacho.PuntoSalida.Municipio == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Municipio);
+            CalleAvenidaPO = (form4116.PuntosDespacho.PuntoSalida.CalleAvenida == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.CalleAvenida);
+            NumeroDomicilioPO = (form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio);
+            ZonaPO = (form4116.PuntosDespacho.PuntoSalida.Zona == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Zona);
 
             // The place line joins department, province and municipality with single spaces, then
             // appends the country in parentheses. For example, "La Paz Murillo La Paz (origen:
@@ -404,13 +404,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // The same seven variables used for the departure point are refilled for the arrival
             // point. Rubro 6 has already consumed them, so this order must be kept.
-            PaisPO = (string)form4116.PuntosDespacho.PuntoLlegada.Pais == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.Pais;
-            DepartamentoPO = (string)form4116.PuntosDespacho.PuntoLlegada.Departamento == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.Departamento;
-            ProvinciaPO = (string)form4116.PuntosDespacho.PuntoLlegada.Provincia == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.Provincia;
-            MunicipioPO = (string)form4116.PuntosDespacho.PuntoLlegada.Municipio == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.Municipio;
-            CalleAvenidaPO = (string)form4116.PuntosDespacho.PuntoLlegada.CalleAvenida == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.CalleAvenida;
-            NumeroDomicilioPO = (string)form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio;
-            ZonaPO = (string)form4116.PuntosDespacho.PuntoLlegada.Zona == null ? string.Empty : (string)form4116.PuntosDespacho.PuntoLlegada.Zona;
+            PaisPO = form4116.PuntosDespacho.PuntoLlegada.Pais == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Pais;
+            DepartamentoPO = form4116.PuntosDespacho.PuntoLlegada.Departamento == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Departamento;
+            ProvinciaPO = form4116.PuntosDespacho.PuntoLlegada.Provincia == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Provincia;
+            MunicipioPO = form4116.PuntosDespacho.PuntoLlegada.Municipio == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Municipio;
+            CalleAvenidaPO = form4116.PuntosDespacho.PuntoLlegada.CalleAvenida == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.CalleAvenida;
+            NumeroDomicilioPO = form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio;
+            ZonaPO = form4116.PuntosDespacho.PuntoLlegada.Zona == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Zona;
 
             casilla1 = AgregarCasilla(doc, fila0127, "txtDptoMunicipio2", string.Empty, DepartamentoPO + " " + ProvinciaPO + " " + MunicipioPO + " (destino: " + PaisPO + ")", "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "DEPARTAMENTO-PROVINCIA-MUNICIPIO (PAIS DESTINO)", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -421,7 +421,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             casilla1 = AgregarCasilla(doc, fila0127, "txtFechaLlegada", string.Empty, fechaPuntoLlegada, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "FECHA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
-            numaux = ((string)form4116.PuntosDespacho.PuntoLlegada.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Hora);
+            numaux = (form4116.PuntosDespacho.PuntoLlegada.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Hora);
             casilla1 = AgregarCasilla(doc, fila0127, "txtHoraLlegada", string.Empty, numaux, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "HORA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -534,7 +534,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             attribute.Value = "1.0";
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("numeroOrden");
-            numaux = (string)form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : (string)form4116.Cabecera.NumeroOrden.ToString();
+            numaux = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
             attribute.Value = numaux;
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("nroOrdenVisible");
@@ -585,7 +585,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             rubro1 = AgregarRubro(doc, page, "1", "01", "normal", "100%", "no");
             AgregarTitulo(doc, rubro1, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
-            numaux = ((string)form4116.Cabecera.NombreRazonSocial == null ? string.Empty : (string)form4116.Cabecera.NombreRazonSocial);
+            numaux = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
             // Box ids in the annex carry an "_A" suffix or a leg number. This keeps them distinct
             // from the main form's ids within the same document.
             casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial_A", string.Empty, numaux, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
@@ -594,7 +594,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // document order.
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             nit = form4116.Cabecera.Nit.ToString();
-            numaux = (string)nit == null ? string.Empty : (string)nit.ToString();
+            numaux = nit == null ? string.Empty : nit.ToString();
             casilla1 = AgregarCasilla(doc, fila011, "txtNIT_A", string.Empty, numaux, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The annex date container, like the main form's, gets an empty value. The day, month
@@ -641,50 +641,50 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // Reading entry 0 without a count check depends on the precondition that the
             // collection is never empty.
-            Conductor = ((string)form4116.ColeccionTransporte[0].Conductor == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Conductor);
+            Conductor = (form4116.ColeccionTransporte[0].Conductor == null ? string.Empty : form4116.ColeccionTransporte[0].Conductor);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransportista1", string.Empty, Conductor, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            CI = ((string)form4116.ColeccionTransporte[0].CI == null ? string.Empty : (string)form4116.ColeccionTransporte[0].CI);
+            CI = (form4116.ColeccionTransporte[0].CI == null ? string.Empty : form4116.ColeccionTransporte[0].CI);
             casilla1 = AgregarCasilla(doc, fila0115, "txtCITransp1", string.Empty, CI, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            Nacionalidad = ((string)form4116.ColeccionTransporte[0].Nacionalidad == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Nacionalidad);
+            Nacionalidad = (form4116.ColeccionTransporte[0].Nacionalidad == null ? string.Empty : form4116.ColeccionTransporte[0].Nacionalidad);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNacionalidad1", string.Empty, Nacionalidad, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0115 = AgregarFila(doc, rubro1, "4", "division", "6", "B) DATOS DEL TRANSPORTE", "#000000", "#FFFFFF");
             fila0115 = AgregarFila(doc, rubro1, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            EmpresaTransportadora = ((string)form4116.ColeccionTransporte[0].EmpresaTransportadora == null ? string.Empty : (string)form4116.ColeccionTransporte[0].EmpresaTransportadora);
+            EmpresaTransportadora = (form4116.ColeccionTransporte[0].EmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].EmpresaTransportadora);
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransp1", string.Empty, EmpresaTransportadora, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             // The NIT of leg 1 follows the same null rule as the main form.
-            NitEmpresaTransportadora = ((string)form4116.ColeccionTransporte[0].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString());
+            NitEmpresaTransportadora = (form4116.ColeccionTransporte[0].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString());
             casilla1 = AgregarCasilla(doc, fila0115, "txtNITTransp1", string.Empty, NitEmpresaTransportadora, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0115 = AgregarFila(doc, rubro1, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            Placa = ((string)form4116.ColeccionTransporte[0].Placa == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Placa);
+            Placa = (form4116.ColeccionTransporte[0].Placa == null ? string.Empty : form4116.ColeccionTransporte[0].Placa);
             casilla1 = AgregarCasilla(doc, fila0115, "txtPlaca1", string.Empty, Placa, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            PaisPlaca = ((string)form4116.ColeccionTransporte[0].PaisPlaca == null ? string.Empty : (string)form4116.ColeccionTransporte[0].PaisPlaca);
+            PaisPlaca = (form4116.ColeccionTransporte[0].PaisPlaca == null ? string.Empty : form4116.ColeccionTransporte[0].PaisPlaca);
             casilla1 = AgregarCasilla(doc, fila0115, "txtPaisPlaca1", string.Empty, PaisPlaca, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            TipoVehiculo = ((string)form4116.ColeccionTransporte[0].TipoVehiculo == null ? string.Empty : (string)form4116.ColeccionTransporte[0].TipoVehiculo);
+            TipoVehiculo = (form4116.ColeccionTransporte[0].TipoVehiculo == null ? string.Empty : form4116.ColeccionTransporte[0].TipoVehiculo);
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoVehiculo1", string.Empty, TipoVehiculo, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            Marca = ((string)form4116.ColeccionTransporte[0].Marca == null ? string.Empty : (string)form4116.ColeccionTransporte[0].Marca);
+            Marca = (form4116.ColeccionTransporte[0].Marca == null ? string.Empty : form4116.ColeccionTransporte[0].Marca);
             casilla1 = AgregarCasilla(doc, fila0115, "txtMarca1", string.Empty, Marca, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Capacidad = form4116.ColeccionTransporte[0].Capacidad.ToString();
-            UnidadMedida = ((string)form4116.ColeccionTransporte[0].UnidadMedida == null ? string.Empty : (string)form4116.ColeccionTransporte[0].UnidadMedida);
+            UnidadMedida = (form4116.ColeccionTransporte[0].UnidadMedida == null ? string.Empty : form4116.ColeccionTransporte[0].UnidadMedida);
 
             casilla1 = AgregarCasilla(doc, fila0115, "txtCapacidadCarga1", string.Empty, Capacidad.ToString() + " " + UnidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -694,7 +694,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // Leg 1 of the annex reads PorVia from entry 0. The main form's "C) TIPO DE
             // TRANSPORTE" box reads TipoTransporte from the same entry.
-            PorVia = ((string)form4116.ColeccionTransporte[0].PorVia == null ? string.Empty : (string)form4116.ColeccionTransporte[0].PorVia);
+            PorVia = (form4116.ColeccionTransporte[0].PorVia == null ? string.Empty : form4116.ColeccionTransporte[0].PorVia);
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoTransporte1", string.Empty, PorVia, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
             #endregion
 
@@ -717,17 +717,17 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             Conductor = string.Empty;
             // Entry 1 is read only when at least two legs exist, so a single-leg declaration
             // prints leg 2 blank.
-            if (form4116.ColeccionTransporte.Count > 1) { Conductor = ((string)form4116.ColeccionTransporte[1].Conductor == null ? string.Empty : (string)form4116.ColeccionTransporte[1].Conductor); }
+            if (form4116.ColeccionTransporte.Count > 1) { Conductor = (form4116.ColeccionTransporte[1].Conductor == null ? string.Empty : form4116.ColeccionTransporte[1].Conductor); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransportista2", string.Empty, Conductor, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             CI = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { CI = ((string)form4116.ColeccionTransporte[1].CI == null ? string.Empty : (string)form4116.ColeccionTransporte[1].CI); }
+            if (form4116.ColeccionTransporte.Count > 1) { CI = (form4116.ColeccionTransporte[1].CI == null ? string.Empty : form4116.ColeccionTransporte[1].CI); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtCITransp2", string.Empty, CI, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Nacionalidad = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { Nacionalidad = ((string)form4116.ColeccionTransporte[1].Nacionalidad == null ? string.Empty : (string)form4116.ColeccionTransporte[1].Nacionalidad); }
+            if (form4116.ColeccionTransporte.Count > 1) { Nacionalidad = (form4116.ColeccionTransporte[1].Nacionalidad == null ? string.Empty : form4116.ColeccionTransporte[1].Nacionalidad); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNacionalidad2", string.Empty, Nacionalidad, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -736,34 +736,34 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             EmpresaTransportadora = string.Empty;
             // The doubled semicolon is an empty statement and does not change the assignment.
-            if (form4116.ColeccionTransporte.Count > 1) { EmpresaTransportadora = ((string)form4116.ColeccionTransporte[1].EmpresaTransportadora == null ? string.Empty : (string)form4116.ColeccionTransporte[1].EmpresaTransportadora); ; }
+            if (form4116.ColeccionTransporte.Count > 1) { EmpresaTransportadora = (form4116.ColeccionTransporte[1].EmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[1].EmpresaTransportadora); ; }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransp2", string.Empty, EmpresaTransportadora, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             NitEmpresaTransportadora = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { NitEmpresaTransportadora = ((string)form4116.ColeccionTransporte[1].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[1].NitEmpresaTransportadora.ToString()); }
+            if (form4116.ColeccionTransporte.Count > 1) { NitEmpresaTransportadora = (form4116.ColeccionTransporte[1].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[1].NitEmpresaTransportadora.ToString()); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNITTransp2", string.Empty, NitEmpresaTransportadora, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0115 = AgregarFila(doc, rubro1, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             Placa = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { Placa = ((string)form4116.ColeccionTransporte[1].Placa == null ? string.Empty : (string)form4116.ColeccionTransporte[1].Placa); }
+            if (form4116.ColeccionTransporte.Count > 1) { Placa = (form4116.ColeccionTransporte[1].Placa == null ? string.Empty : form4116.ColeccionTransporte[1].Placa); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPlaca2", string.Empty, Placa, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             PaisPlaca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { PaisPlaca = ((string)form4116.ColeccionTransporte[1].PaisPlaca == null ? string.Empty : (string)form4116.ColeccionTransporte[1].PaisPlaca); }
+            if (form4116.ColeccionTransporte.Count > 1) { PaisPlaca = (form4116.ColeccionTransporte[1].PaisPlaca == null ? string.Empty : form4116.ColeccionTransporte[1].PaisPlaca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPaisPlaca2", string.Empty, PaisPlaca, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             TipoVehiculo = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { TipoVehiculo = ((string)form4116.ColeccionTransporte[1].TipoVehiculo == null ? string.Empty : (string)form4116.ColeccionTransporte[1].TipoVehiculo); }
+            if (form4116.ColeccionTransporte.Count > 1) { TipoVehiculo = (form4116.ColeccionTransporte[1].TipoVehiculo == null ? string.Empty : form4116.ColeccionTransporte[1].TipoVehiculo); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoVehiculo2", string.Empty, TipoVehiculo, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Marca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { Marca = ((string)form4116.ColeccionTransporte[1].Marca == null ? string.Empty : (string)form4116.ColeccionTransporte[1].Marca); }
+            if (form4116.ColeccionTransporte.Count > 1) { Marca = (form4116.ColeccionTransporte[1].Marca == null ? string.Empty : form4116.ColeccionTransporte[1].Marca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtMarca2", string.Empty, Marca, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -776,7 +776,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 // Capacity is read only inside the guard. A missing leg never reaches Capacidad on
                 // an absent entry.
                 Capacidad = form4116.ColeccionTransporte[1].Capacidad.ToString();
-                UnidadMedida = ((string)form4116.ColeccionTransporte[1].UnidadMedida == null ? string.Empty : (string)form4116.ColeccionTransporte[1].UnidadMedida);
+                UnidadMedida = (form4116.ColeccionTransporte[1].UnidadMedida == null ? string.Empty : form4116.ColeccionTransporte[1].UnidadMedida);
             }
 
             casilla1 = AgregarCasilla(doc, fila0115, "txtCapacidadCarga2", string.Empty, Capacidad.ToString() + " " + UnidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
@@ -786,7 +786,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
 
             PorVia = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 1) { PorVia = ((string)form4116.ColeccionTransporte[1].PorVia == null ? string.Empty : (string)form4116.ColeccionTransporte[1].PorVia); }
+            if (form4116.ColeccionTransporte.Count > 1) { PorVia = (form4116.ColeccionTransporte[1].PorVia == null ? string.Empty : form4116.ColeccionTransporte[1].PorVia); }
             // The leg's transport type spans 5 columns at half width, the same as in the main
             // form.
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoTransporte2", string.Empty, PorVia, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
@@ -806,17 +806,17 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             Conductor = string.Empty;
             // Entry 2 is read only when at least three legs exist.
-            if (form4116.ColeccionTransporte.Count > 2) { Conductor = ((string)form4116.ColeccionTransporte[2].Conductor == null ? string.Empty : (string)form4116.ColeccionTransporte[2].Conductor); }
+            if (form4116.ColeccionTransporte.Count > 2) { Conductor = (form4116.ColeccionTransporte[2].Conductor == null ? string.Empty : form4116.ColeccionTransporte[2].Conductor); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransportista3", string.Empty, Conductor, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             CI = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { CI = ((string)form4116.ColeccionTransporte[2].CI == null ? string.Empty : (string)form4116.ColeccionTransporte[2].CI); }
+            if (form4116.ColeccionTransporte.Count > 2) { CI = (form4116.ColeccionTransporte[2].CI == null ? string.Empty : form4116.ColeccionTransporte[2].CI); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtCITransp3", string.Empty, CI, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Nacionalidad = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { Nacionalidad = ((string)form4116.ColeccionTransporte[2].Nacionalidad == null ? string.Empty : (string)form4116.ColeccionTransporte[2].Nacionalidad); }
+            if (form4116.ColeccionTransporte.Count > 2) { Nacionalidad = (form4116.ColeccionTransporte[2].Nacionalidad == null ? string.Empty : form4116.ColeccionTransporte[2].Nacionalidad); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNacionalidad3", string.Empty, Nacionalidad, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -824,34 +824,34 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             EmpresaTransportadora = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { EmpresaTransportadora = ((string)form4116.ColeccionTransporte[2].EmpresaTransportadora == null ? string.Empty : (string)form4116.ColeccionTransporte[2].EmpresaTransportadora); }
+            if (form4116.ColeccionTransporte.Count > 2) { EmpresaTransportadora = (form4116.ColeccionTransporte[2].EmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[2].EmpresaTransportadora); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransp3", string.Empty, EmpresaTransportadora, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             NitEmpresaTransportadora = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { NitEmpresaTransportadora = ((string)form4116.ColeccionTransporte[2].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[2].NitEmpresaTransportadora.ToString()); }
+            if (form4116.ColeccionTransporte.Count > 2) { NitEmpresaTransportadora = (form4116.ColeccionTransporte[2].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[2].NitEmpresaTransportadora.ToString()); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNITTransp3", string.Empty, NitEmpresaTransportadora, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0115 = AgregarFila(doc, rubro1, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             Placa = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { Placa = ((string)form4116.ColeccionTransporte[2].Placa == null ? string.Empty : (string)form4116.ColeccionTransporte[2].Placa); }
+            if (form4116.ColeccionTransporte.Count > 2) { Placa = (form4116.ColeccionTransporte[2].Placa == null ? string.Empty : form4116.ColeccionTransporte[2].Placa); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPlaca3", string.Empty, Placa, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             PaisPlaca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { PaisPlaca = ((string)form4116.ColeccionTransporte[2].PaisPlaca == null ? string.Empty : (string)form4116.ColeccionTransporte[2].PaisPlaca); }
+            if (form4116.ColeccionTransporte.Count > 2) { PaisPlaca = (form4116.ColeccionTransporte[2].PaisPlaca == null ? string.Empty : form4116.ColeccionTransporte[2].PaisPlaca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPaisPlaca3", string.Empty, PaisPlaca, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             TipoVehiculo = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { TipoVehiculo = ((string)form4116.ColeccionTransporte[2].TipoVehiculo == null ? string.Empty : (string)form4116.ColeccionTransporte[2].TipoVehiculo); }
+            if (form4116.ColeccionTransporte.Count > 2) { TipoVehiculo = (form4116.ColeccionTransporte[2].TipoVehiculo == null ? string.Empty : form4116.ColeccionTransporte[2].TipoVehiculo); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoVehiculo3", string.Empty, TipoVehiculo, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Marca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { Marca = ((string)form4116.ColeccionTransporte[2].Marca == null ? string.Empty : (string)form4116.ColeccionTransporte[2].Marca); }
+            if (form4116.ColeccionTransporte.Count > 2) { Marca = (form4116.ColeccionTransporte[2].Marca == null ? string.Empty : form4116.ColeccionTransporte[2].Marca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtMarca3", string.Empty, Marca, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -860,7 +860,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             if (form4116.ColeccionTransporte.Count > 2)
             {
                 Capacidad = form4116.ColeccionTransporte[2].Capacidad.ToString();
-                UnidadMedida = ((string)form4116.ColeccionTransporte[2].UnidadMedida == null ? string.Empty : (string)form4116.ColeccionTransporte[2].UnidadMedida);
+                UnidadMedida = (form4116.ColeccionTransporte[2].UnidadMedida == null ? string.Empty : form4116.ColeccionTransporte[2].UnidadMedida);
             }
 
             casilla1 = AgregarCasilla(doc, fila0115, "txtCapacidadCarga3", string.Empty, Capacidad.ToString() + " " + UnidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
@@ -870,7 +870,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
 
             PorVia = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 2) { PorVia = ((string)form4116.ColeccionTransporte[2].PorVia == null ? string.Empty : (string)form4116.ColeccionTransporte[2].PorVia); }
+            if (form4116.ColeccionTransporte.Count > 2) { PorVia = (form4116.ColeccionTransporte[2].PorVia == null ? string.Empty : form4116.ColeccionTransporte[2].PorVia); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoTransporte3", string.Empty, PorVia, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
             #endregion
 
@@ -889,17 +889,17 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             Conductor = string.Empty;
             // Entry 3 is read only when at least four legs exist. Entries beyond index 3 are never
             // shown in these fixed boxes.
-            if (form4116.ColeccionTransporte.Count > 3) { Conductor = ((string)form4116.ColeccionTransporte[3].Conductor == null ? string.Empty : (string)form4116.ColeccionTransporte[3].Conductor); }
+            if (form4116.ColeccionTransporte.Count > 3) { Conductor = (form4116.ColeccionTransporte[3].Conductor == null ? string.Empty : form4116.ColeccionTransporte[3].Conductor); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransportista4", string.Empty, Conductor, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             CI = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { CI = ((string)form4116.ColeccionTransporte[3].CI == null ? string.Empty : (string)form4116.ColeccionTransporte[3].CI); }
+            if (form4116.ColeccionTransporte.Count > 3) { CI = (form4116.ColeccionTransporte[3].CI == null ? string.Empty : form4116.ColeccionTransporte[3].CI); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtCITransp4", string.Empty, CI, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Nacionalidad = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { Nacionalidad = ((string)form4116.ColeccionTransporte[3].Nacionalidad == null ? string.Empty : (string)form4116.ColeccionTransporte[3].Nacionalidad); }
+            if (form4116.ColeccionTransporte.Count > 3) { Nacionalidad = (form4116.ColeccionTransporte[3].Nacionalidad == null ? string.Empty : form4116.ColeccionTransporte[3].Nacionalidad); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNacionalidad4", string.Empty, Nacionalidad, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -907,34 +907,34 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             EmpresaTransportadora = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { EmpresaTransportadora = ((string)form4116.ColeccionTransporte[3].EmpresaTransportadora == null ? string.Empty : (string)form4116.ColeccionTransporte[3].EmpresaTransportadora); }
+            if (form4116.ColeccionTransporte.Count > 3) { EmpresaTransportadora = (form4116.ColeccionTransporte[3].EmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[3].EmpresaTransportadora); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNombreTransp4", string.Empty, EmpresaTransportadora, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
 
             NitEmpresaTransportadora = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { NitEmpresaTransportadora = ((string)form4116.ColeccionTransporte[3].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[3].NitEmpresaTransportadora.ToString()); }
+            if (form4116.ColeccionTransporte.Count > 3) { NitEmpresaTransportadora = (form4116.ColeccionTransporte[3].NitEmpresaTransportadora == null ? string.Empty : form4116.ColeccionTransporte[3].NitEmpresaTransportadora.ToString()); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtNITTransp4", string.Empty, NitEmpresaTransportadora, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0115 = AgregarFila(doc, rubro1, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             Placa = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { Placa = ((string)form4116.ColeccionTransporte[3].Placa == null ? string.Empty : (string)form4116.ColeccionTransporte[3].Placa); }
+            if (form4116.ColeccionTransporte.Count > 3) { Placa = (form4116.ColeccionTransporte[3].Placa == null ? string.Empty : form4116.ColeccionTransporte[3].Placa); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPlaca4", string.Empty, Placa, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             PaisPlaca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { PaisPlaca = ((string)form4116.ColeccionTransporte[3].PaisPlaca == null ? string.Empty : (string)form4116.ColeccionTransporte[3].PaisPlaca); }
+            if (form4116.ColeccionTransporte.Count > 3) { PaisPlaca = (form4116.ColeccionTransporte[3].PaisPlaca == null ? string.Empty : form4116.ColeccionTransporte[3].PaisPlaca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtPaisPlaca4", string.Empty, PaisPlaca, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             TipoVehiculo = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { TipoVehiculo = ((string)form4116.ColeccionTransporte[3].TipoVehiculo == null ? string.Empty : (string)form4116.ColeccionTransporte[3].TipoVehiculo); }
+            if (form4116.ColeccionTransporte.Count > 3) { TipoVehiculo = (form4116.ColeccionTransporte[3].TipoVehiculo == null ? string.Empty : form4116.ColeccionTransporte[3].TipoVehiculo); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoVehiculo4", string.Empty, TipoVehiculo, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             Marca = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { Marca = ((string)form4116.ColeccionTransporte[3].Marca == null ? string.Empty : (string)form4116.ColeccionTransporte[3].Marca); }
+            if (form4116.ColeccionTransporte.Count > 3) { Marca = (form4116.ColeccionTransporte[3].Marca == null ? string.Empty : form4116.ColeccionTransporte[3].Marca); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtMarca4", string.Empty, Marca, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -943,7 +943,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             if (form4116.ColeccionTransporte.Count > 3)
             {
                 Capacidad = form4116.ColeccionTransporte[3].Capacidad.ToString();
-                UnidadMedida = ((string)form4116.ColeccionTransporte[3].UnidadMedida == null ? string.Empty : (string)form4116.ColeccionTransporte[3].UnidadMedida);
+                UnidadMedida = (form4116.ColeccionTransporte[3].UnidadMedida == null ? string.Empty : form4116.ColeccionTransporte[3].UnidadMedida);
             }
 
             casilla1 = AgregarCasilla(doc, fila0115, "txtCapacidadCarga4", string.Empty, Capacidad.ToString() + " " + UnidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
@@ -953,7 +953,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0115 = AgregarFila(doc, rubro1, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
 
             PorVia = string.Empty;
-            if (form4116.ColeccionTransporte.Count > 3) { PorVia = ((string)form4116.ColeccionTransporte[3].PorVia == null ? string.Empty : (string)form4116.ColeccionTransporte[3].PorVia); }
+            if (form4116.ColeccionTransporte.Count > 3) { PorVia = (form4116.ColeccionTransporte[3].PorVia == null ? string.Empty : form4116.ColeccionTransporte[3].PorVia); }
             casilla1 = AgregarCasilla(doc, fila0115, "txtTipoTransporte4", string.Empty, PorVia, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             #endregion
