@@ -96,21 +96,21 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             this.AgregarTitulo(xmlDocument, rubro1, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             System.Xml.XmlNode fila1 = this.AgregarFila(xmlDocument, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             str = string.Empty;
-            // nombreRazonSocial is reused throughout the method as a scratch slot for the
+            // valorCampo is reused throughout the method as a scratch slot for the
             // null-to-empty substitution of every text field. Each field's value is read back out
             // of it right after it is set.
-            object nombreRazonSocial;
+            string valorCampo;
             string xmlContenido1;
             // A null name prints as an empty box rather than leaving the casilla without content.
             if (form4116.Cabecera.NombreRazonSocial != null)
             {
-                nombreRazonSocial = (object)form4116.Cabecera.NombreRazonSocial;
+                valorCampo = form4116.Cabecera.NombreRazonSocial;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido1 = (string)nombreRazonSocial;
+            xmlContenido1 = valorCampo;
             this.AgregarCasilla(xmlDocument, fila1, "txtNombreRazonSocial_[i]", string.Empty, xmlContenido1, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
             System.Xml.XmlNode rubro2 = this.AgregarRubro(xmlDocument, parentNode2, "2_[i]", "02", "normal", "100%", "no");
             System.Xml.XmlNode fila2 = this.AgregarFila(xmlDocument, rubro2, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
@@ -123,22 +123,22 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode textBox1 = this.AgregarCasilla(xmlDocument, fila2, "txtFechaEnvio_[i]", string.Empty, string.Empty, "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
             this.AgregarTitulo(xmlDocument, textBox1, "FECHA DE ENVIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             System.Xml.XmlNode fila3 = this.AgregarFila(xmlDocument, textBox1, "1", string.Empty, "3", string.Empty, string.Empty, string.Empty);
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int diaEnvio = 0;
+            int mesEnvio = 0;
+            int anioEnvio = 0;
             // Day, month and year are printed as plain integers with no zero padding; for example,
             // day 5 of month 3 prints "5" and "3". They stay 0 when the condition is false.
             if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
-                num1 = form4116.Cabecera.FechaEnvio.Day;
-                num2 = form4116.Cabecera.FechaEnvio.Month;
-                num3 = form4116.Cabecera.FechaEnvio.Year;
+                diaEnvio = form4116.Cabecera.FechaEnvio.Day;
+                mesEnvio = form4116.Cabecera.FechaEnvio.Month;
+                anioEnvio = form4116.Cabecera.FechaEnvio.Year;
             }
-            System.Xml.XmlNode parentNode4 = this.AgregarCasilla(xmlDocument, fila3, "txtDia_[i]", string.Empty, num1.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode4 = this.AgregarCasilla(xmlDocument, fila3, "txtDia_[i]", string.Empty, diaEnvio.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode4, "DIA", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
-            System.Xml.XmlNode parentNode5 = this.AgregarCasilla(xmlDocument, fila3, "txtMes_[i]", string.Empty, num2.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode5 = this.AgregarCasilla(xmlDocument, fila3, "txtMes_[i]", string.Empty, mesEnvio.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode5, "MES", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
-            System.Xml.XmlNode parentNode6 = this.AgregarCasilla(xmlDocument, fila3, "txtAno_[i]", string.Empty, num3.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode6 = this.AgregarCasilla(xmlDocument, fila3, "txtAno_[i]", string.Empty, anioEnvio.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode6, "ANO", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
 
             // A rectification order number of 0 marks this as an original declaration. Both the
@@ -246,106 +246,106 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // printed.
             if (form4116.ColeccionTransporte[0].Conductor != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Conductor;
+                valorCampo = form4116.ColeccionTransporte[0].Conductor;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido11 = (string)nombreRazonSocial;
+            string xmlContenido11 = valorCampo;
             System.Xml.XmlNode parentNode8 = this.AgregarCasilla(xmlDocument, fila11, "txtNombreTransportista_[i]", string.Empty, xmlContenido11, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode8, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             if (form4116.ColeccionTransporte[0].CI != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].CI;
+                valorCampo = form4116.ColeccionTransporte[0].CI;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido13 = (string)nombreRazonSocial;
+            string xmlContenido13 = valorCampo;
             System.Xml.XmlNode parentNode9 = this.AgregarCasilla(xmlDocument, fila11, "txtCITransp_[i]", string.Empty, xmlContenido13, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode9, "DOCUMENTO DE IDENTIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].Nacionalidad != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Nacionalidad;
+                valorCampo = form4116.ColeccionTransporte[0].Nacionalidad;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido15 = (string)nombreRazonSocial;
+            string xmlContenido15 = valorCampo;
             System.Xml.XmlNode parentNode10 = this.AgregarCasilla(xmlDocument, fila11, "txtNacionalidad_[i]", string.Empty, xmlContenido15, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode10, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila12 = this.AgregarFila(xmlDocument, rubro5, "4", "division", "6", "B) DATOS DEL TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila13 = this.AgregarFila(xmlDocument, rubro5, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
             if (form4116.ColeccionTransporte[0].EmpresaTransportadora != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].EmpresaTransportadora;
+                valorCampo = form4116.ColeccionTransporte[0].EmpresaTransportadora;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido17 = (string)nombreRazonSocial;
+            string xmlContenido17 = valorCampo;
             System.Xml.XmlNode parentNode11 = this.AgregarCasilla(xmlDocument, fila13, "txtNombreTransp_[i]", string.Empty, xmlContenido17, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode11, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             if (form4116.ColeccionTransporte[0].NitEmpresaTransportadora != null)
             {
                 // The carrier NIT is converted through ToString, so whatever type it has prints as
                 // its text form. Null prints as empty.
-                nombreRazonSocial = (object)((Object)form4116.ColeccionTransporte[0].NitEmpresaTransportadora).ToString();
+                valorCampo = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido19 = (string)nombreRazonSocial;
+            string xmlContenido19 = valorCampo;
             System.Xml.XmlNode parentNode12 = this.AgregarCasilla(xmlDocument, fila13, "txtNITTransp_[i]", string.Empty, xmlContenido19, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode12, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila14 = this.AgregarFila(xmlDocument, rubro5, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
             if (form4116.ColeccionTransporte[0].Placa != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Placa;
+                valorCampo = form4116.ColeccionTransporte[0].Placa;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido21 = (string)nombreRazonSocial;
+            string xmlContenido21 = valorCampo;
             System.Xml.XmlNode parentNode13 = this.AgregarCasilla(xmlDocument, fila14, "txtPlaca_[i]", string.Empty, xmlContenido21, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode13, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             if (form4116.ColeccionTransporte[0].PaisPlaca != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].PaisPlaca;
+                valorCampo = form4116.ColeccionTransporte[0].PaisPlaca;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido23 = (string)nombreRazonSocial;
+            string xmlContenido23 = valorCampo;
             System.Xml.XmlNode parentNode14 = this.AgregarCasilla(xmlDocument, fila14, "txtPaisPlaca_[i]", string.Empty, xmlContenido23, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode14, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].TipoVehiculo != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].TipoVehiculo;
+                valorCampo = form4116.ColeccionTransporte[0].TipoVehiculo;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido25 = (string)nombreRazonSocial;
+            string xmlContenido25 = valorCampo;
             System.Xml.XmlNode parentNode15 = this.AgregarCasilla(xmlDocument, fila14, "txtTipoVehiculo_[i]", string.Empty, xmlContenido25, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode15, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].Marca != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Marca;
+                valorCampo = form4116.ColeccionTransporte[0].Marca;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido27 = (string)nombreRazonSocial;
+            string xmlContenido27 = valorCampo;
             System.Xml.XmlNode parentNode16 = this.AgregarCasilla(xmlDocument, fila14, "txtMarca_[i]", string.Empty, xmlContenido27, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode16, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -354,13 +354,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             xmlContenido27 = form4116.ColeccionTransporte[0].Capacidad.ToString();
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].UnidadMedida;
+                valorCampo = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string str3 = (string)nombreRazonSocial;
+            string str3 = valorCampo;
             System.Xml.XmlNode parentNode17 = this.AgregarCasilla(xmlDocument, fila14, "txtCapacidadCarga_[i]", string.Empty, xmlContenido27 + " " + str3, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode17, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -370,13 +370,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // for the same box.
             if (form4116.ColeccionTransporte[0].TipoTransporte != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].TipoTransporte;
+                valorCampo = form4116.ColeccionTransporte[0].TipoTransporte;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string str4 = (string)nombreRazonSocial;
+            string str4 = valorCampo;
             System.Xml.XmlNode parentNode18 = this.AgregarCasilla(xmlDocument, fila16, "txtTipoTransporte_[i]", string.Empty, str4, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             System.Xml.XmlNode rubro6 = this.AgregarRubro(xmlDocument, parentNode2, "6", "06", "normal", "100%", "no");
@@ -393,81 +393,73 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // arrival point further down, overwritten field by field.
             if (form4116.PuntosDespacho.PuntoSalida.Pais != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.Pais;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.Pais;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido30 = (string)nombreRazonSocial;
+            xmlContenido30 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Departamento != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.Departamento;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.Departamento;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido31 = (string)nombreRazonSocial;
+            xmlContenido31 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Provincia != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.Provincia;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.Provincia;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido32 = (string)nombreRazonSocial;
+            xmlContenido32 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Municipio != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.Municipio;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.Municipio;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido33 = (string)nombreRazonSocial;
+            xmlContenido33 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.CalleAvenida != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.CalleAvenida;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.CalleAvenida;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido34 = (string)nombreRazonSocial;
+            xmlContenido34 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio != null)
             {
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            xmlContenido35 = (string)nombreRazonSocial;
+            xmlContenido35 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Zona != null)
-                nombreRazonSocial = (object)form4116.PuntosDespacho.PuntoSalida.Zona;
+                valorCampo = form4116.PuntosDespacho.PuntoSalida.Zona;
             else
-                nombreRazonSocial = string.Empty;
-            xmlContenido36 = (string)nombreRazonSocial;
-            XmlDocument xmlDocument1 = xmlDocument;
-            System.Xml.XmlNode parentNode19 = fila18;
-            string fila18Conetenido = "txtDptoMunicipio1_[i]";
-            string str5 = string.Empty;
+                valorCampo = string.Empty;
+            xmlContenido36 = valorCampo;
             // Department, province and municipality are joined by spaces, with the country in
             // brackets. For example, "LA PAZ MURILLO EL ALTO (origen: BOLIVIA)". Empty parts leave
             // doubled spaces.
             string xmlContenido43 = xmlContenido31 + " " + xmlContenido32 + " " + xmlContenido33 + " (origen: " + xmlContenido30 + ")";
-            System.Xml.XmlNode parentNode20 = this.AgregarCasilla(xmlDocument1, parentNode19, fila18Conetenido, str5, xmlContenido43, "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
+            System.Xml.XmlNode parentNode20 = this.AgregarCasilla(xmlDocument, fila18, "txtDptoMunicipio1_[i]", string.Empty, xmlContenido43, "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode20, "DEPARTAMENTO-PROVINCIA-MUNICIPIO (PAIS ORIGEN)", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
-            XmlDocument xmlDocument2 = xmlDocument;
-            System.Xml.XmlNode parentNode21 = fila18;
-            string fila18Conetenido1 = "txtCalleAvPasaje1_[i]";
-            string str6 = string.Empty;
             // Street, number and zone are joined with " - ". If all three are empty the box shows
             // " -  - ".
             string xmlContenido44 = xmlContenido34 + " - " + xmlContenido35 + " - " + xmlContenido36;
-            System.Xml.XmlNode parentNode22 = this.AgregarCasilla(xmlDocument2, parentNode21, fila18Conetenido1, str6, xmlContenido44, "txt", "titulo", "02", "2", "50%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode22 = this.AgregarCasilla(xmlDocument, fila18, "txtCalleAvPasaje1_[i]", string.Empty, xmlContenido44, "txt", "titulo", "02", "2", "50%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode22, "CALLE/AVENIDA/PASAJE - NRO - ZONA BARRIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             System.Xml.XmlNode fila19 = this.AgregarFila(xmlDocument, rubro6, "3", "normal", "4", string.Empty, string.Empty, string.Empty);
             // ToShortDateString follows the current thread culture, so the printed date format
@@ -480,7 +472,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido46 = form4116.PuntosDespacho.PuntoSalida.Hora;
             else
                 xmlContenido46 = string.Empty;
-            string xmlContenido47 = (string)xmlContenido46;
+            string xmlContenido47 = xmlContenido46;
             System.Xml.XmlNode parentNode24 = this.AgregarCasilla(xmlDocument, fila19, "txtHoraSalida_[i]", string.Empty, xmlContenido47, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode24, "HORA ESTIMADA DE SALIDA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode rubro7 = this.AgregarRubro(xmlDocument, parentNode2, "7", "07", "normal", "100%", "no");
@@ -493,57 +485,49 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido48 = string.Empty;
             // The dispatch variables are overwritten here. Every dispatch casilla has already been
             // appended, so reusing them does not alter the rubro 2 content.
-            xmlContenido30 = (string)xmlContenido48;
+            xmlContenido30 = xmlContenido48;
             string xmlContenido49;
             if (form4116.PuntosDespacho.PuntoLlegada.Departamento != null)
                 xmlContenido49 = form4116.PuntosDespacho.PuntoLlegada.Departamento;
             else
                 xmlContenido49 = string.Empty;
-            xmlContenido31 = (string)xmlContenido49;
+            xmlContenido31 = xmlContenido49;
             string xmlContenido50;
             if (form4116.PuntosDespacho.PuntoLlegada.Provincia != null)
                 xmlContenido50 = form4116.PuntosDespacho.PuntoLlegada.Provincia;
             else
                 xmlContenido50 = string.Empty;
-            xmlContenido32 = (string)xmlContenido50;
+            xmlContenido32 = xmlContenido50;
             string xmlContenido51;
             if (form4116.PuntosDespacho.PuntoLlegada.Municipio != null)
                 xmlContenido51 = form4116.PuntosDespacho.PuntoLlegada.Municipio;
             else
                 xmlContenido51 = string.Empty;
-            xmlContenido33 = (string)xmlContenido51;
+            xmlContenido33 = xmlContenido51;
             string xmlContenido52;
             if (form4116.PuntosDespacho.PuntoLlegada.CalleAvenida != null)
                 xmlContenido52 = form4116.PuntosDespacho.PuntoLlegada.CalleAvenida;
             else
                 xmlContenido52 = string.Empty;
-            xmlContenido34 = (string)xmlContenido52;
+            xmlContenido34 = xmlContenido52;
             string xmlContenido53;
             if (form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio != null)
                 xmlContenido53 = form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio;
             else
                 xmlContenido53 = string.Empty;
-            xmlContenido35 = (string)xmlContenido53;
+            xmlContenido35 = xmlContenido53;
             string xmlContenido54;
             if (form4116.PuntosDespacho.PuntoLlegada.Zona != null)
                 xmlContenido54 = form4116.PuntosDespacho.PuntoLlegada.Zona;
             else
                 xmlContenido54 = string.Empty;
-            xmlContenido36 = (string)xmlContenido54;
-            XmlDocument xmlDocument3 = xmlDocument;
-            System.Xml.XmlNode parentNode25 = fila21;
-            string fila21Conetenido = "txtDptoMunicipio2_[i]";
-            string str7 = string.Empty;
+            xmlContenido36 = xmlContenido54;
             // This is the same layout as the dispatch line, with "destino" in place of "origen".
             string xmlContenido55 = xmlContenido31 + " " + xmlContenido32 + " " + xmlContenido33 + " (destino: " + xmlContenido30 + ")";
-            System.Xml.XmlNode parentNode26 = this.AgregarCasilla(xmlDocument3, parentNode25, fila21Conetenido, str7, xmlContenido55, "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
+            System.Xml.XmlNode parentNode26 = this.AgregarCasilla(xmlDocument, fila21, "txtDptoMunicipio2_[i]", string.Empty, xmlContenido55, "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode26, "DEPARTAMENTO-PROVINCIA-MUNICIPIO (PAIS DESTINO)", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
-            XmlDocument xmlDocument4 = xmlDocument;
-            System.Xml.XmlNode parentNode27 = fila21;
-            string fila21Conetenido1 = "txtCalleAvPasaje2_[i]";
-            string str8 = string.Empty;
             string xmlContenido56 = xmlContenido34 + " - " + xmlContenido35 + " - " + xmlContenido36;
-            System.Xml.XmlNode parentNode28 = this.AgregarCasilla(xmlDocument4, parentNode27, fila21Conetenido1, str8, xmlContenido56, "txt", "titulo", "02", "2", "50%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode28 = this.AgregarCasilla(xmlDocument, fila21, "txtCalleAvPasaje2_[i]", string.Empty, xmlContenido56, "txt", "titulo", "02", "2", "50%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode28, "CALLE/AVENIDA/PASAJE - NRO - ZONA BARRIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila22 = this.AgregarFila(xmlDocument, rubro7, "6", "normal", "4", string.Empty, string.Empty, string.Empty);
             string xmlContenido57 = form4116.PuntosDespacho.PuntoLlegada.Fecha.ToShortDateString();
@@ -554,7 +538,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido58 = form4116.PuntosDespacho.PuntoLlegada.Hora;
             else
                 xmlContenido58 = string.Empty;
-            string xmlContenido59 = (string)xmlContenido58;
+            string xmlContenido59 = xmlContenido58;
             System.Xml.XmlNode parentNode30 = this.AgregarCasilla(xmlDocument, fila22, "txtHoraLlegada_[i]", string.Empty, xmlContenido59, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode30, "HORA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila23 = this.AgregarFila(xmlDocument, rubro7, "7", "normal", "2", string.Empty, string.Empty, string.Empty);
@@ -691,13 +675,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode fila28 = this.AgregarFila(xmlDocument, rubro11, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             if (form4116.Cabecera.NombreRazonSocial != null)
             {
-                nombreRazonSocial = (object)form4116.Cabecera.NombreRazonSocial;
+                valorCampo = form4116.Cabecera.NombreRazonSocial;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido63 = (string)nombreRazonSocial;
+            string xmlContenido63 = valorCampo;
             // Annex identity casillas use an "_A_" infix so their ids differ from the main form's
             // casillas with the same meaning.
             System.Xml.XmlNode xmlElemento22 = this.AgregarCasilla(xmlDocument, fila28, "txtNombreRazonSocial_A_[i]", string.Empty, xmlContenido63, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
@@ -710,20 +694,20 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode textBox5 = this.AgregarCasilla(xmlDocument, fila29, "txtFechaEnvio_A_[i]", string.Empty, string.Empty, "txt", "tituloColumnas", "02", "3", "10%", string.Empty, "no", "3", "center");
             this.AgregarTitulo(xmlDocument, textBox5, "FECHA DE ENVIO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             System.Xml.XmlNode fila30 = this.AgregarFila(xmlDocument, textBox5, "1", string.Empty, "3", string.Empty, string.Empty, string.Empty);
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
+            int diaEnvioAnexo = 0;
+            int mesEnvioAnexo = 0;
+            int anioEnvioAnexo = 0;
             if (form4116.Cabecera.FechaEnvio != DateTime.MinValue)
             {
-                num4 = form4116.Cabecera.FechaEnvio.Day;
-                num5 = form4116.Cabecera.FechaEnvio.Month;
-                num6 = form4116.Cabecera.FechaEnvio.Year;
+                diaEnvioAnexo = form4116.Cabecera.FechaEnvio.Day;
+                mesEnvioAnexo = form4116.Cabecera.FechaEnvio.Month;
+                anioEnvioAnexo = form4116.Cabecera.FechaEnvio.Year;
             }
-            System.Xml.XmlNode parentNode35 = this.AgregarCasilla(xmlDocument, fila30, "txtDia_A_[i]", string.Empty, num4.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode35 = this.AgregarCasilla(xmlDocument, fila30, "txtDia_A_[i]", string.Empty, diaEnvioAnexo.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode35, "DIA", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
-            System.Xml.XmlNode parentNode36 = this.AgregarCasilla(xmlDocument, fila30, "txtMes_A_[i]", string.Empty, num5.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode36 = this.AgregarCasilla(xmlDocument, fila30, "txtMes_A_[i]", string.Empty, mesEnvioAnexo.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode36, "MES", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
-            System.Xml.XmlNode parentNode37 = this.AgregarCasilla(xmlDocument, fila30, "txtAno_A_[i]", string.Empty, num6.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
+            System.Xml.XmlNode parentNode37 = this.AgregarCasilla(xmlDocument, fila30, "txtAno_A_[i]", string.Empty, anioEnvioAnexo.ToString(), "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "center");
             this.AgregarTitulo(xmlDocument, parentNode37, "ANO", "center", "normal", "1", string.Empty, "no", "8px", "arial", "1px", "1", string.Empty);
             // The DDJJ ORIGINAL box in the annex is always left blank, whatever the rectification
             // number is.
@@ -738,117 +722,117 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode fila34 = this.AgregarFila(xmlDocument, rubro12, "3", "normal", "3", string.Empty, string.Empty, string.Empty);
             if (form4116.ColeccionTransporte[0].Conductor != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Conductor;
+                valorCampo = form4116.ColeccionTransporte[0].Conductor;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido66 = (string)nombreRazonSocial;
+            string xmlContenido66 = valorCampo;
             System.Xml.XmlNode parentNode38 = this.AgregarCasilla(xmlDocument, fila34, "txtNombreTransportista1_[i]", string.Empty, xmlContenido66, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode38, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             if (form4116.ColeccionTransporte[0].CI != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].CI;
+                valorCampo = form4116.ColeccionTransporte[0].CI;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido68 = (string)nombreRazonSocial;
+            string xmlContenido68 = valorCampo;
             System.Xml.XmlNode parentNode39 = this.AgregarCasilla(xmlDocument, fila34, "txtCITransp1_[i]", string.Empty, xmlContenido68, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode39, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].Nacionalidad != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Nacionalidad;
+                valorCampo = form4116.ColeccionTransporte[0].Nacionalidad;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido70 = (string)nombreRazonSocial;
+            string xmlContenido70 = valorCampo;
             System.Xml.XmlNode parentNode40 = this.AgregarCasilla(xmlDocument, fila34, "txtNacionalidad1_[i]", string.Empty, xmlContenido70, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode40, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila35 = this.AgregarFila(xmlDocument, rubro12, "4", "division", "6", "B) DATOS DEL TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila36 = this.AgregarFila(xmlDocument, rubro12, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
             if (form4116.ColeccionTransporte[0].EmpresaTransportadora != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].EmpresaTransportadora;
+                valorCampo = form4116.ColeccionTransporte[0].EmpresaTransportadora;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido72 = (string)nombreRazonSocial;
+            string xmlContenido72 = valorCampo;
             System.Xml.XmlNode parentNode41 = this.AgregarCasilla(xmlDocument, fila36, "txtNombreTransp1_[i]", string.Empty, xmlContenido72, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode41, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
             if (form4116.ColeccionTransporte[0].NitEmpresaTransportadora != null)
             {
-                nombreRazonSocial = (object)((Object)form4116.ColeccionTransporte[0].NitEmpresaTransportadora).ToString();
+                valorCampo = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido74 = (string)nombreRazonSocial;
+            string xmlContenido74 = valorCampo;
             System.Xml.XmlNode parentNode42 = this.AgregarCasilla(xmlDocument, fila36, "txtNITTransp1_[i]", string.Empty, xmlContenido74, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode42, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila37 = this.AgregarFila(xmlDocument, rubro12, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
             if (form4116.ColeccionTransporte[0].Placa != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Placa;
+                valorCampo = form4116.ColeccionTransporte[0].Placa;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido76 = (string)nombreRazonSocial;
+            string xmlContenido76 = valorCampo;
             System.Xml.XmlNode parentNode43 = this.AgregarCasilla(xmlDocument, fila37, "txtPlaca1_[i]", string.Empty, xmlContenido76, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode43, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             if (form4116.ColeccionTransporte[0].PaisPlaca != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].PaisPlaca;
+                valorCampo = form4116.ColeccionTransporte[0].PaisPlaca;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido78 = (string)nombreRazonSocial;
+            string xmlContenido78 = valorCampo;
             System.Xml.XmlNode parentNode44 = this.AgregarCasilla(xmlDocument, fila37, "txtPaisPlaca1_[i]", string.Empty, xmlContenido78, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode44, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].TipoVehiculo != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].TipoVehiculo;
+                valorCampo = form4116.ColeccionTransporte[0].TipoVehiculo;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido80 = (string)nombreRazonSocial;
+            string xmlContenido80 = valorCampo;
             System.Xml.XmlNode parentNode45 = this.AgregarCasilla(xmlDocument, fila37, "txtTipoVehiculo1_[i]", string.Empty, xmlContenido80, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode45, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             if (form4116.ColeccionTransporte[0].Marca != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].Marca;
+                valorCampo = form4116.ColeccionTransporte[0].Marca;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string xmlContenido82 = (string)nombreRazonSocial;
+            string xmlContenido82 = valorCampo;
             System.Xml.XmlNode parentNode46 = this.AgregarCasilla(xmlDocument, fila37, "txtMarca1_[i]", string.Empty, xmlContenido82, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode46, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             xmlContenido82 = form4116.ColeccionTransporte[0].Capacidad.ToString();
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].UnidadMedida;
+                valorCampo = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string str9 = (string)nombreRazonSocial;
+            string str9 = valorCampo;
             System.Xml.XmlNode parentNode47 = this.AgregarCasilla(xmlDocument, fila37, "txtCapacidadCarga1_[i]", string.Empty, xmlContenido82 + " " + str9, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode47, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila38 = this.AgregarFila(xmlDocument, rubro12, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#FFFFFF", "#008000");
@@ -857,13 +841,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // TipoTransporte.
             if (form4116.ColeccionTransporte[0].PorVia != null)
             {
-                nombreRazonSocial = (object)form4116.ColeccionTransporte[0].PorVia;
+                valorCampo = form4116.ColeccionTransporte[0].PorVia;
             }
             else
             {
-                nombreRazonSocial = string.Empty;
+                valorCampo = string.Empty;
             }
-            string str10 = (string)nombreRazonSocial;
+            string str10 = valorCampo;
             System.Xml.XmlNode parentNode48 = this.AgregarCasilla(xmlDocument, fila39, "txtTipoTransporte1_[i]", string.Empty, str10, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             // Legs 2 to 4 are always emitted. A leg beyond the collection's count prints empty
@@ -880,13 +864,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Conductor != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].Conductor;
+                    valorCampo = form4116.ColeccionTransporte[1].Conductor;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido85 = (string)nombreRazonSocial;
+                xmlContenido85 = valorCampo;
             }
             System.Xml.XmlNode parentNode49 = this.AgregarCasilla(xmlDocument, fila43, "txtNombreTransportista2_[i]", string.Empty, xmlContenido85, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode49, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -895,13 +879,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].CI != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].CI;
+                    valorCampo = form4116.ColeccionTransporte[1].CI;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido86 = (string)nombreRazonSocial;
+                xmlContenido86 = valorCampo;
             }
             System.Xml.XmlNode parentNode50 = this.AgregarCasilla(xmlDocument, fila43, "txtCITransp2_[i]", string.Empty, xmlContenido86, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode50, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -910,13 +894,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Nacionalidad != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].Nacionalidad;
+                    valorCampo = form4116.ColeccionTransporte[1].Nacionalidad;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido87 = (string)nombreRazonSocial;
+                xmlContenido87 = valorCampo;
             }
             System.Xml.XmlNode parentNode51 = this.AgregarCasilla(xmlDocument, fila43, "txtNacionalidad2_[i]", string.Empty, xmlContenido87, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode51, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -927,13 +911,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].EmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].EmpresaTransportadora;
+                    valorCampo = form4116.ColeccionTransporte[1].EmpresaTransportadora;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido88 = (string)nombreRazonSocial;
+                xmlContenido88 = valorCampo;
             }
             System.Xml.XmlNode parentNode52 = this.AgregarCasilla(xmlDocument, fila45, "txtNombreTransp2_[i]", string.Empty, xmlContenido88, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode52, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -942,13 +926,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].NitEmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)((Object)form4116.ColeccionTransporte[1].NitEmpresaTransportadora).ToString();
+                    valorCampo = form4116.ColeccionTransporte[1].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido89 = (string)nombreRazonSocial;
+                xmlContenido89 = valorCampo;
             }
             System.Xml.XmlNode parentNode53 = this.AgregarCasilla(xmlDocument, fila45, "txtNITTransp2_[i]", string.Empty, xmlContenido89, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode53, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -958,13 +942,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Placa != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].Placa;
+                    valorCampo = form4116.ColeccionTransporte[1].Placa;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido90 = (string)nombreRazonSocial;
+                xmlContenido90 = valorCampo;
             }
             System.Xml.XmlNode parentNode54 = this.AgregarCasilla(xmlDocument, fila46, "txtPlaca2_[i]", string.Empty, xmlContenido90, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode54, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -973,13 +957,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].PaisPlaca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].PaisPlaca;
+                    valorCampo = form4116.ColeccionTransporte[1].PaisPlaca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido91 = (string)nombreRazonSocial;
+                xmlContenido91 = valorCampo;
             }
             System.Xml.XmlNode parentNode55 = this.AgregarCasilla(xmlDocument, fila46, "txtPaisPlaca2_[i]", string.Empty, xmlContenido91, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode55, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -988,13 +972,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].TipoVehiculo != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].TipoVehiculo;
+                    valorCampo = form4116.ColeccionTransporte[1].TipoVehiculo;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido92 = (string)nombreRazonSocial;
+                xmlContenido92 = valorCampo;
             }
             System.Xml.XmlNode parentNode56 = this.AgregarCasilla(xmlDocument, fila46, "txtTipoVehiculo2_[i]", string.Empty, xmlContenido92, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode56, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1003,13 +987,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Marca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].Marca;
+                    valorCampo = form4116.ColeccionTransporte[1].Marca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido93 = (string)nombreRazonSocial;
+                xmlContenido93 = valorCampo;
             }
             System.Xml.XmlNode parentNode57 = this.AgregarCasilla(xmlDocument, fila46, "txtMarca2_[i]", string.Empty, xmlContenido93, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode57, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1022,13 +1006,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido94 = form4116.ColeccionTransporte[1].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[1].UnidadMedida != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].UnidadMedida;
+                    valorCampo = form4116.ColeccionTransporte[1].UnidadMedida;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                str11 = (string)nombreRazonSocial;
+                str11 = valorCampo;
             }
             System.Xml.XmlNode parentNode58 = this.AgregarCasilla(xmlDocument, fila46, "txtCapacidadCarga2_[i]", string.Empty, xmlContenido94 + " " + str11, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode58, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1041,13 +1025,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].PorVia != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[1].PorVia;
+                    valorCampo = form4116.ColeccionTransporte[1].PorVia;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido95 = (string)nombreRazonSocial;
+                xmlContenido95 = valorCampo;
             }
             System.Xml.XmlNode parentNode59 = this.AgregarCasilla(xmlDocument, fila48, "txtTipoTransporte2_[i]", string.Empty, xmlContenido95, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
@@ -1063,13 +1047,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Conductor != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].Conductor;
+                    valorCampo = form4116.ColeccionTransporte[2].Conductor;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido96 = (string)nombreRazonSocial;
+                xmlContenido96 = valorCampo;
             }
             System.Xml.XmlNode parentNode60 = this.AgregarCasilla(xmlDocument, fila52, "txtNombreTransportista3_[i]", string.Empty, xmlContenido96, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode60, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1078,13 +1062,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].CI != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].CI;
+                    valorCampo = form4116.ColeccionTransporte[2].CI;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido97 = (string)nombreRazonSocial;
+                xmlContenido97 = valorCampo;
             }
             System.Xml.XmlNode parentNode61 = this.AgregarCasilla(xmlDocument, fila52, "txtCITransp3_[i]", string.Empty, xmlContenido97, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode61, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1093,13 +1077,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Nacionalidad != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].Nacionalidad;
+                    valorCampo = form4116.ColeccionTransporte[2].Nacionalidad;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido98 = (string)nombreRazonSocial;
+                xmlContenido98 = valorCampo;
             }
             System.Xml.XmlNode parentNode62 = this.AgregarCasilla(xmlDocument, fila52, "txtNacionalidad3_[i]", string.Empty, xmlContenido98, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode62, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1110,13 +1094,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].EmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].EmpresaTransportadora;
+                    valorCampo = form4116.ColeccionTransporte[2].EmpresaTransportadora;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido99 = (string)nombreRazonSocial;
+                xmlContenido99 = valorCampo;
             }
             System.Xml.XmlNode parentNode63 = this.AgregarCasilla(xmlDocument, fila54, "txtNombreTransp3_[i]", string.Empty, xmlContenido99, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode63, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -1125,13 +1109,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].NitEmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)((Object)form4116.ColeccionTransporte[2].NitEmpresaTransportadora).ToString();
+                    valorCampo = form4116.ColeccionTransporte[2].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido100 = (string)nombreRazonSocial;
+                xmlContenido100 = valorCampo;
             }
             System.Xml.XmlNode parentNode64 = this.AgregarCasilla(xmlDocument, fila54, "txtNITTransp3_[i]", string.Empty, xmlContenido100, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode64, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1141,13 +1125,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Placa != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].Placa;
+                    valorCampo = form4116.ColeccionTransporte[2].Placa;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido101 = (string)nombreRazonSocial;
+                xmlContenido101 = valorCampo;
             }
             System.Xml.XmlNode parentNode65 = this.AgregarCasilla(xmlDocument, fila55, "txtPlaca3_[i]", string.Empty, xmlContenido101, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode65, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1156,13 +1140,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].PaisPlaca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].PaisPlaca;
+                    valorCampo = form4116.ColeccionTransporte[2].PaisPlaca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido102 = (string)nombreRazonSocial;
+                xmlContenido102 = valorCampo;
             }
             System.Xml.XmlNode parentNode66 = this.AgregarCasilla(xmlDocument, fila55, "txtPaisPlaca3_[i]", string.Empty, xmlContenido102, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode66, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1171,13 +1155,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].TipoVehiculo != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].TipoVehiculo;
+                    valorCampo = form4116.ColeccionTransporte[2].TipoVehiculo;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido103 = (string)nombreRazonSocial;
+                xmlContenido103 = valorCampo;
             }
             System.Xml.XmlNode parentNode67 = this.AgregarCasilla(xmlDocument, fila55, "txtTipoVehiculo3_[i]", string.Empty, xmlContenido103, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode67, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1186,13 +1170,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Marca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].Marca;
+                    valorCampo = form4116.ColeccionTransporte[2].Marca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido104 = (string)nombreRazonSocial;
+                xmlContenido104 = valorCampo;
             }
             System.Xml.XmlNode parentNode68 = this.AgregarCasilla(xmlDocument, fila55, "txtMarca3_[i]", string.Empty, xmlContenido104, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode68, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1203,13 +1187,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido105 = form4116.ColeccionTransporte[2].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[2].UnidadMedida != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].UnidadMedida;
+                    valorCampo = form4116.ColeccionTransporte[2].UnidadMedida;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                str12 = (string)nombreRazonSocial;
+                str12 = valorCampo;
             }
             System.Xml.XmlNode parentNode69 = this.AgregarCasilla(xmlDocument, fila55, "txtCapacidadCarga3_[i]", string.Empty, xmlContenido105 + " " + str12, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode69, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1220,13 +1204,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].PorVia != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[2].PorVia;
+                    valorCampo = form4116.ColeccionTransporte[2].PorVia;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido106 = (string)nombreRazonSocial;
+                xmlContenido106 = valorCampo;
             }
             System.Xml.XmlNode parentNode70 = this.AgregarCasilla(xmlDocument, fila57, "txtTipoTransporte3_[i]", string.Empty, xmlContenido106, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
@@ -1240,13 +1224,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Conductor != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].Conductor;
+                    valorCampo = form4116.ColeccionTransporte[3].Conductor;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido107 = (string)nombreRazonSocial;
+                xmlContenido107 = valorCampo;
             }
             System.Xml.XmlNode parentNode71 = this.AgregarCasilla(xmlDocument, fila61, "txtNombreTransportista4_[i]", string.Empty, xmlContenido107, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode71, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1255,13 +1239,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].CI != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].CI;
+                    valorCampo = form4116.ColeccionTransporte[3].CI;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido108 = (string)nombreRazonSocial;
+                xmlContenido108 = valorCampo;
             }
             System.Xml.XmlNode parentNode72 = this.AgregarCasilla(xmlDocument, fila61, "txtCITransp4_[i]", string.Empty, xmlContenido108, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode72, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1270,13 +1254,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Nacionalidad != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].Nacionalidad;
+                    valorCampo = form4116.ColeccionTransporte[3].Nacionalidad;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido109 = (string)nombreRazonSocial;
+                xmlContenido109 = valorCampo;
             }
             System.Xml.XmlNode parentNode73 = this.AgregarCasilla(xmlDocument, fila61, "txtNacionalidad4_[i]", string.Empty, xmlContenido109, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode73, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1287,13 +1271,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].EmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].EmpresaTransportadora;
+                    valorCampo = form4116.ColeccionTransporte[3].EmpresaTransportadora;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido110 = (string)nombreRazonSocial;
+                xmlContenido110 = valorCampo;
             }
             System.Xml.XmlNode parentNode74 = this.AgregarCasilla(xmlDocument, fila63, "txtNombreTransp4_[i]", string.Empty, xmlContenido110, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode74, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -1302,13 +1286,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].NitEmpresaTransportadora != null)
                 {
-                    nombreRazonSocial = (object)((Object)form4116.ColeccionTransporte[3].NitEmpresaTransportadora).ToString();
+                    valorCampo = form4116.ColeccionTransporte[3].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido111 = (string)nombreRazonSocial;
+                xmlContenido111 = valorCampo;
             }
             System.Xml.XmlNode parentNode75 = this.AgregarCasilla(xmlDocument, fila63, "txtNITTransp4_[i]", string.Empty, xmlContenido111, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode75, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1318,13 +1302,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Placa != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].Placa;
+                    valorCampo = form4116.ColeccionTransporte[3].Placa;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido112 = (string)nombreRazonSocial;
+                xmlContenido112 = valorCampo;
             }
             System.Xml.XmlNode parentNode76 = this.AgregarCasilla(xmlDocument, fila64, "txtPlaca4_[i]", string.Empty, xmlContenido112, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode76, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1333,13 +1317,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].PaisPlaca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].PaisPlaca;
+                    valorCampo = form4116.ColeccionTransporte[3].PaisPlaca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido113 = (string)nombreRazonSocial;
+                xmlContenido113 = valorCampo;
             }
             System.Xml.XmlNode parentNode77 = this.AgregarCasilla(xmlDocument, fila64, "txtPaisPlaca4_[i]", string.Empty, xmlContenido113, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode77, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1348,13 +1332,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].TipoVehiculo != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].TipoVehiculo;
+                    valorCampo = form4116.ColeccionTransporte[3].TipoVehiculo;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido114 = (string)nombreRazonSocial;
+                xmlContenido114 = valorCampo;
             }
             System.Xml.XmlNode parentNode78 = this.AgregarCasilla(xmlDocument, fila64, "txtTipoVehiculo4_[i]", string.Empty, xmlContenido114, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode78, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1363,13 +1347,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Marca != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].Marca;
+                    valorCampo = form4116.ColeccionTransporte[3].Marca;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido115 = (string)nombreRazonSocial;
+                xmlContenido115 = valorCampo;
             }
             System.Xml.XmlNode parentNode79 = this.AgregarCasilla(xmlDocument, fila64, "txtMarca4_[i]", string.Empty, xmlContenido115, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode79, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1380,13 +1364,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido116 = form4116.ColeccionTransporte[3].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[3].UnidadMedida != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].UnidadMedida;
+                    valorCampo = form4116.ColeccionTransporte[3].UnidadMedida;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                str13 = (string)nombreRazonSocial;
+                str13 = valorCampo;
             }
             System.Xml.XmlNode parentNode80 = this.AgregarCasilla(xmlDocument, fila64, "txtCapacidadCarga4_[i]", string.Empty, xmlContenido116 + " " + str13, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode80, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1397,13 +1381,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].PorVia != null)
                 {
-                    nombreRazonSocial = (object)form4116.ColeccionTransporte[3].PorVia;
+                    valorCampo = form4116.ColeccionTransporte[3].PorVia;
                 }
                 else
                 {
-                    nombreRazonSocial = string.Empty;
+                    valorCampo = string.Empty;
                 }
-                xmlContenido117 = (string)nombreRazonSocial;
+                xmlContenido117 = valorCampo;
             }
             System.Xml.XmlNode parentNode81 = this.AgregarCasilla(xmlDocument, fila66, "txtTipoTransporte4_[i]", string.Empty, xmlContenido117, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
             // After the four fixed legs, the whole transport collection is passed to
