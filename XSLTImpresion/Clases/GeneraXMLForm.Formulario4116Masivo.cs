@@ -216,11 +216,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                         xmlContenido8 = "true";
                         continue;
                     case 4:
-                        if (sectorEconomico.Codigo == 4)
-                        {
-                            xmlContenido9 = "true";
-                            break;
-                        }
+                        xmlContenido9 = "true";
                         break;
                 }
             }
@@ -472,56 +468,41 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido46 = form4116.PuntosDespacho.PuntoSalida.Hora;
             else
                 xmlContenido46 = string.Empty;
-            string xmlContenido47 = xmlContenido46;
-            System.Xml.XmlNode parentNode24 = this.AgregarCasilla(xmlDocument, fila19, "txtHoraSalida_[i]", string.Empty, xmlContenido47, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode24 = this.AgregarCasilla(xmlDocument, fila19, "txtHoraSalida_[i]", string.Empty, xmlContenido46, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode24, "HORA ESTIMADA DE SALIDA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode rubro7 = this.AgregarRubro(xmlDocument, parentNode2, "7", "07", "normal", "100%", "no");
             System.Xml.XmlNode fila20 = this.AgregarFila(xmlDocument, rubro7, "1", "division", "4", "RUBRO 3 - PUNTO DE LLEGADA", "#FFFFFF", "#008000");
             System.Xml.XmlNode fila21 = this.AgregarFila(xmlDocument, rubro7, "5", "normal", "2", string.Empty, string.Empty, string.Empty);
-            string xmlContenido48;
-            if (form4116.PuntosDespacho.PuntoLlegada.Pais != null)
-                xmlContenido48 = form4116.PuntosDespacho.PuntoLlegada.Pais;
-            else
-                xmlContenido48 = string.Empty;
             // The dispatch variables are overwritten here. Every dispatch casilla has already been
             // appended, so reusing them does not alter the rubro 2 content.
-            xmlContenido30 = xmlContenido48;
-            string xmlContenido49;
+            if (form4116.PuntosDespacho.PuntoLlegada.Pais != null)
+                xmlContenido30 = form4116.PuntosDespacho.PuntoLlegada.Pais;
+            else
+                xmlContenido30 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.Departamento != null)
-                xmlContenido49 = form4116.PuntosDespacho.PuntoLlegada.Departamento;
+                xmlContenido31 = form4116.PuntosDespacho.PuntoLlegada.Departamento;
             else
-                xmlContenido49 = string.Empty;
-            xmlContenido31 = xmlContenido49;
-            string xmlContenido50;
+                xmlContenido31 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.Provincia != null)
-                xmlContenido50 = form4116.PuntosDespacho.PuntoLlegada.Provincia;
+                xmlContenido32 = form4116.PuntosDespacho.PuntoLlegada.Provincia;
             else
-                xmlContenido50 = string.Empty;
-            xmlContenido32 = xmlContenido50;
-            string xmlContenido51;
+                xmlContenido32 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.Municipio != null)
-                xmlContenido51 = form4116.PuntosDespacho.PuntoLlegada.Municipio;
+                xmlContenido33 = form4116.PuntosDespacho.PuntoLlegada.Municipio;
             else
-                xmlContenido51 = string.Empty;
-            xmlContenido33 = xmlContenido51;
-            string xmlContenido52;
+                xmlContenido33 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.CalleAvenida != null)
-                xmlContenido52 = form4116.PuntosDespacho.PuntoLlegada.CalleAvenida;
+                xmlContenido34 = form4116.PuntosDespacho.PuntoLlegada.CalleAvenida;
             else
-                xmlContenido52 = string.Empty;
-            xmlContenido34 = xmlContenido52;
-            string xmlContenido53;
+                xmlContenido34 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio != null)
-                xmlContenido53 = form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio;
+                xmlContenido35 = form4116.PuntosDespacho.PuntoLlegada.NumeroDomicilio;
             else
-                xmlContenido53 = string.Empty;
-            xmlContenido35 = xmlContenido53;
-            string xmlContenido54;
+                xmlContenido35 = string.Empty;
             if (form4116.PuntosDespacho.PuntoLlegada.Zona != null)
-                xmlContenido54 = form4116.PuntosDespacho.PuntoLlegada.Zona;
+                xmlContenido36 = form4116.PuntosDespacho.PuntoLlegada.Zona;
             else
-                xmlContenido54 = string.Empty;
-            xmlContenido36 = xmlContenido54;
+                xmlContenido36 = string.Empty;
             // This is the same layout as the dispatch line, with "destino" in place of "origen".
             string xmlContenido55 = xmlContenido31 + " " + xmlContenido32 + " " + xmlContenido33 + " (destino: " + xmlContenido30 + ")";
             System.Xml.XmlNode parentNode26 = this.AgregarCasilla(xmlDocument, fila21, "txtDptoMunicipio2_[i]", string.Empty, xmlContenido55, "txt", "titulo", "01", "2", "50%", string.Empty, "no", "3", "left");
@@ -538,8 +519,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido58 = form4116.PuntosDespacho.PuntoLlegada.Hora;
             else
                 xmlContenido58 = string.Empty;
-            string xmlContenido59 = xmlContenido58;
-            System.Xml.XmlNode parentNode30 = this.AgregarCasilla(xmlDocument, fila22, "txtHoraLlegada_[i]", string.Empty, xmlContenido59, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode30 = this.AgregarCasilla(xmlDocument, fila22, "txtHoraLlegada_[i]", string.Empty, xmlContenido58, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode30, "HORA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila23 = this.AgregarFila(xmlDocument, rubro7, "7", "normal", "2", string.Empty, string.Empty, string.Empty);
             // The buyer's name and NIT are passed as they are, without the null-to-empty
