@@ -387,7 +387,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
 
         public List<CredencialFormulario> RecuperarCredencialesFormulariosActivos()
         {
-            List<CredencialFormulario> listaCreedenciales = new List<CredencialFormulario>();
+            List<CredencialFormulario> listaCredenciales = new List<CredencialFormulario>();
             if (Directory.Exists(CarpetaFormulariosActivos))
             {
                 string[] listaArchivos = Directory.GetFiles(CarpetaFormulariosActivos);
@@ -399,16 +399,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                     credencial = new CredencialFormulario();
                     if (RecuperaFormulario(archivo, ref formulario4115, ref credencial))
                     {
-                        listaCreedenciales.Add(credencial);
+                        listaCredenciales.Add(credencial);
                     }
                     else if (RecuperaFormulario(archivo, ref formulario4116, ref credencial))
                     {
-                        listaCreedenciales.Add(credencial);
+                        listaCredenciales.Add(credencial);
                     }
                 }
             }
-            listaCreedenciales.Sort((x, y) => x.Fecha.CompareTo(y.Fecha));
-            return listaCreedenciales;
+            listaCredenciales.Sort((x, y) => x.Fecha.CompareTo(y.Fecha));
+            return listaCredenciales;
         }
 
         #endregion
@@ -974,7 +974,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                                 credencial.Estado = FlujoEstados.Siguiente(credencial.Estado, Tarea.Enviar);
                                 formulario4116.Cabecera.Acuse = credencial.NumeroAcuse = numeroAcuse;
                                 credencial.CrearNroOrden = false;
-                                credencial.EstadoRectificacion = 4;
+                                credencial.EstadoRectificacion = (int)EstadoRectificacion.Sustitutivo;
                                 if (GuardarFormulario(formulario4116, credencial))
                                 {
                                     ++cantidadFormulariosActualizados;
