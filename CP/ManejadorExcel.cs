@@ -47,7 +47,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
 
         private string parametricaProductoPara = "ProductoPara";
 
-        private Parametrica operacionParametica = new Parametrica();
+        private Parametrica operacionParametrica = new Parametrica();
 
         #endregion Atributos
 
@@ -69,7 +69,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
 
         #region Métodos
 
-        #region Archivo 13201
+        #region Archivo 4116
 
         /// <summary>
         /// Carga los productos despachados de la hoja 'Despachados' de un archivo excel.
@@ -122,9 +122,9 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
             return exito;
         }
 
-        #endregion Archivo 13201
+        #endregion Archivo 4116
 
-        #region Archivo 13301
+        #region Archivo 4115
 
         /// <summary>
         /// Carga los productos despachados de la hoja 'Despachados' de un archivo excel.
@@ -180,7 +180,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
             return exito;
         }
 
-        #endregion Archivo 13301
+        #endregion Archivo 4115
 
         /// <summary>
         /// Required cells that are null or empty throw with sheet, row and column; optional ones
@@ -305,7 +305,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.CP
                 return 0;
             }
 
-            var codigoParametrica = this.operacionParametica.BuscarCodigoPorValor(nombreParametrica, valor);
+            var codigoParametrica = this.operacionParametrica.BuscarCodigoPorValor(nombreParametrica, valor);
             if (string.IsNullOrEmpty(codigoParametrica))
             {
                 return 0;

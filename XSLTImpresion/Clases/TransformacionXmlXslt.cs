@@ -33,7 +33,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
                 // A new compiled stylesheet is built on every call, loaded from the embedded web
                 // resource.
-                XslCompiledTransform oTransform = ObtenerTranformadorXsltWeb();
+                XslCompiledTransform oTransform = ObtenerTransformadorXsltWeb();
                 oTransform.Transform(reader, writer);
 
                 rHTMLxslFinal = xhtml.ToString();
@@ -65,7 +65,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 reader.XmlResolver = null;
                 XmlTextWriter writer = new XmlTextWriter(new StringWriter(xhtml));
 
-                XslCompiledTransform oTransform = ObtenerTranformadorXsltWin();
+                XslCompiledTransform oTransform = ObtenerTransformadorXsltWin();
                 oTransform.Transform(reader, writer);
 
                 rHTMLxslFinal = xhtml.ToString();
@@ -83,7 +83,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
         /// <summary>
         /// Crea el transformador de xml a xslt para la vista windows
         /// </summary>
-        private XslCompiledTransform ObtenerTranformadorXsltWin()
+        private XslCompiledTransform ObtenerTransformadorXsltWin()
         {
             XslCompiledTransform oLoadXslt;
             try
@@ -107,7 +107,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             return oLoadXslt;
         }
 
-        private XslCompiledTransform ObtenerTranformadorXsltWeb()
+        private XslCompiledTransform ObtenerTransformadorXsltWeb()
         {
             XslCompiledTransform oLoadXslt;
             try
