@@ -96,21 +96,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             this.AgregarTitulo(xmlDocument, rubro1, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             System.Xml.XmlNode fila1 = this.AgregarFila(xmlDocument, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             str = string.Empty;
-            // valorCampo is reused throughout the method as a scratch slot for the
-            // null-to-empty substitution of every text field. Each field's value is read back out
-            // of it right after it is set.
-            string valorCampo;
             string xmlContenido1;
             // A null name prints as an empty box rather than leaving the casilla without content.
             if (form4116.Cabecera.NombreRazonSocial != null)
             {
-                valorCampo = form4116.Cabecera.NombreRazonSocial;
+                xmlContenido1 = form4116.Cabecera.NombreRazonSocial;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido1 = string.Empty;
             }
-            xmlContenido1 = valorCampo;
             this.AgregarCasilla(xmlDocument, fila1, "txtNombreRazonSocial_[i]", string.Empty, xmlContenido1, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
             System.Xml.XmlNode rubro2 = this.AgregarRubro(xmlDocument, parentNode2, "2_[i]", "02", "normal", "100%", "no");
             System.Xml.XmlNode fila2 = this.AgregarFila(xmlDocument, rubro2, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
@@ -240,123 +235,123 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // The main form reads ColeccionTransporte[0] with no count check, so at least one
             // transport entry is required. An empty collection throws here, before any leg is
             // printed.
+            string xmlContenido11;
             if (form4116.ColeccionTransporte[0].Conductor != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Conductor;
+                xmlContenido11 = form4116.ColeccionTransporte[0].Conductor;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido11 = string.Empty;
             }
-            string xmlContenido11 = valorCampo;
             System.Xml.XmlNode parentNode8 = this.AgregarCasilla(xmlDocument, fila11, "txtNombreTransportista_[i]", string.Empty, xmlContenido11, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode8, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
+            string xmlContenido13;
             if (form4116.ColeccionTransporte[0].CI != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].CI;
+                xmlContenido13 = form4116.ColeccionTransporte[0].CI;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido13 = string.Empty;
             }
-            string xmlContenido13 = valorCampo;
             System.Xml.XmlNode parentNode9 = this.AgregarCasilla(xmlDocument, fila11, "txtCITransp_[i]", string.Empty, xmlContenido13, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode9, "DOCUMENTO DE IDENTIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido15;
             if (form4116.ColeccionTransporte[0].Nacionalidad != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Nacionalidad;
+                xmlContenido15 = form4116.ColeccionTransporte[0].Nacionalidad;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido15 = string.Empty;
             }
-            string xmlContenido15 = valorCampo;
             System.Xml.XmlNode parentNode10 = this.AgregarCasilla(xmlDocument, fila11, "txtNacionalidad_[i]", string.Empty, xmlContenido15, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode10, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila12 = this.AgregarFila(xmlDocument, rubro5, "4", "division", "6", "B) DATOS DEL TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila13 = this.AgregarFila(xmlDocument, rubro5, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
+            string xmlContenido17;
             if (form4116.ColeccionTransporte[0].EmpresaTransportadora != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].EmpresaTransportadora;
+                xmlContenido17 = form4116.ColeccionTransporte[0].EmpresaTransportadora;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido17 = string.Empty;
             }
-            string xmlContenido17 = valorCampo;
             System.Xml.XmlNode parentNode11 = this.AgregarCasilla(xmlDocument, fila13, "txtNombreTransp_[i]", string.Empty, xmlContenido17, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode11, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
+            string xmlContenido19;
             if (form4116.ColeccionTransporte[0].NitEmpresaTransportadora != null)
             {
                 // The carrier NIT is converted through ToString, so whatever type it has prints as
                 // its text form. Null prints as empty.
-                valorCampo = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
+                xmlContenido19 = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido19 = string.Empty;
             }
-            string xmlContenido19 = valorCampo;
             System.Xml.XmlNode parentNode12 = this.AgregarCasilla(xmlDocument, fila13, "txtNITTransp_[i]", string.Empty, xmlContenido19, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode12, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila14 = this.AgregarFila(xmlDocument, rubro5, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
+            string xmlContenido21;
             if (form4116.ColeccionTransporte[0].Placa != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Placa;
+                xmlContenido21 = form4116.ColeccionTransporte[0].Placa;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido21 = string.Empty;
             }
-            string xmlContenido21 = valorCampo;
             System.Xml.XmlNode parentNode13 = this.AgregarCasilla(xmlDocument, fila14, "txtPlaca_[i]", string.Empty, xmlContenido21, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode13, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
+            string xmlContenido23;
             if (form4116.ColeccionTransporte[0].PaisPlaca != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].PaisPlaca;
+                xmlContenido23 = form4116.ColeccionTransporte[0].PaisPlaca;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido23 = string.Empty;
             }
-            string xmlContenido23 = valorCampo;
             System.Xml.XmlNode parentNode14 = this.AgregarCasilla(xmlDocument, fila14, "txtPaisPlaca_[i]", string.Empty, xmlContenido23, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode14, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido25;
             if (form4116.ColeccionTransporte[0].TipoVehiculo != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].TipoVehiculo;
+                xmlContenido25 = form4116.ColeccionTransporte[0].TipoVehiculo;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido25 = string.Empty;
             }
-            string xmlContenido25 = valorCampo;
             System.Xml.XmlNode parentNode15 = this.AgregarCasilla(xmlDocument, fila14, "txtTipoVehiculo_[i]", string.Empty, xmlContenido25, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode15, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido27;
             if (form4116.ColeccionTransporte[0].Marca != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Marca;
+                xmlContenido27 = form4116.ColeccionTransporte[0].Marca;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido27 = string.Empty;
             }
-            string xmlContenido27 = valorCampo;
             System.Xml.XmlNode parentNode16 = this.AgregarCasilla(xmlDocument, fila14, "txtMarca_[i]", string.Empty, xmlContenido27, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode16, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             // Capacity and unit share one box joined by a space; for example, capacity 30 and unit
             // "TN" print "30 TN". A null unit still leaves the trailing space.
             xmlContenido27 = form4116.ColeccionTransporte[0].Capacidad.ToString();
+            string str3;
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].UnidadMedida;
+                str3 = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                valorCampo = string.Empty;
+                str3 = string.Empty;
             }
-            string str3 = valorCampo;
             System.Xml.XmlNode parentNode17 = this.AgregarCasilla(xmlDocument, fila14, "txtCapacidadCarga_[i]", string.Empty, xmlContenido27 + " " + str3, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode17, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
@@ -364,15 +359,15 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode fila16 = this.AgregarFila(xmlDocument, rubro5, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
             // The main form's transport type comes from TipoTransporte. The annex legs use PorVia
             // for the same box.
+            string str4;
             if (form4116.ColeccionTransporte[0].TipoTransporte != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].TipoTransporte;
+                str4 = form4116.ColeccionTransporte[0].TipoTransporte;
             }
             else
             {
-                valorCampo = string.Empty;
+                str4 = string.Empty;
             }
-            string str4 = valorCampo;
             System.Xml.XmlNode parentNode18 = this.AgregarCasilla(xmlDocument, fila16, "txtTipoTransporte_[i]", string.Empty, str4, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             System.Xml.XmlNode rubro6 = this.AgregarRubro(xmlDocument, parentNode2, "6", "06", "normal", "100%", "no");
@@ -389,63 +384,56 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // arrival point further down, overwritten field by field.
             if (form4116.PuntosDespacho.PuntoSalida.Pais != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.Pais;
+                xmlContenido30 = form4116.PuntosDespacho.PuntoSalida.Pais;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido30 = string.Empty;
             }
-            xmlContenido30 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Departamento != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.Departamento;
+                xmlContenido31 = form4116.PuntosDespacho.PuntoSalida.Departamento;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido31 = string.Empty;
             }
-            xmlContenido31 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Provincia != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.Provincia;
+                xmlContenido32 = form4116.PuntosDespacho.PuntoSalida.Provincia;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido32 = string.Empty;
             }
-            xmlContenido32 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Municipio != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.Municipio;
+                xmlContenido33 = form4116.PuntosDespacho.PuntoSalida.Municipio;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido33 = string.Empty;
             }
-            xmlContenido33 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.CalleAvenida != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.CalleAvenida;
+                xmlContenido34 = form4116.PuntosDespacho.PuntoSalida.CalleAvenida;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido34 = string.Empty;
             }
-            xmlContenido34 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio != null)
             {
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio;
+                xmlContenido35 = form4116.PuntosDespacho.PuntoSalida.NumeroDomicilio;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido35 = string.Empty;
             }
-            xmlContenido35 = valorCampo;
             if (form4116.PuntosDespacho.PuntoSalida.Zona != null)
-                valorCampo = form4116.PuntosDespacho.PuntoSalida.Zona;
+                xmlContenido36 = form4116.PuntosDespacho.PuntoSalida.Zona;
             else
-                valorCampo = string.Empty;
-            xmlContenido36 = valorCampo;
+                xmlContenido36 = string.Empty;
             // Department, province and municipality are joined by spaces, with the country in
             // brackets. For example, "LA PAZ MURILLO EL ALTO (origen: BOLIVIA)". Empty parts leave
             // doubled spaces.
@@ -653,15 +641,15 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode rubro11 = this.AgregarRubro(xmlDocument, parentNode33, "1", "01", "normal", "100%", "no");
             this.AgregarTitulo(xmlDocument, rubro11, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             System.Xml.XmlNode fila28 = this.AgregarFila(xmlDocument, rubro11, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
+            string xmlContenido63;
             if (form4116.Cabecera.NombreRazonSocial != null)
             {
-                valorCampo = form4116.Cabecera.NombreRazonSocial;
+                xmlContenido63 = form4116.Cabecera.NombreRazonSocial;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido63 = string.Empty;
             }
-            string xmlContenido63 = valorCampo;
             // Annex identity casillas use an "_A_" infix so their ids differ from the main form's
             // casillas with the same meaning.
             System.Xml.XmlNode xmlElemento22 = this.AgregarCasilla(xmlDocument, fila28, "txtNombreRazonSocial_A_[i]", string.Empty, xmlContenido63, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
@@ -700,134 +688,134 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode fila32 = this.AgregarFila(xmlDocument, rubro12, "1", "division", "5", "RUBRO 1 - DATOS DEL TRANSPORTE - TRAMO 1", "#FFFFFF", "#008000");
             System.Xml.XmlNode fila33 = this.AgregarFila(xmlDocument, rubro12, "2", "division", "5", "A) DATOS DEL CONDUCTOR", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila34 = this.AgregarFila(xmlDocument, rubro12, "3", "normal", "3", string.Empty, string.Empty, string.Empty);
+            string xmlContenido66;
             if (form4116.ColeccionTransporte[0].Conductor != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Conductor;
+                xmlContenido66 = form4116.ColeccionTransporte[0].Conductor;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido66 = string.Empty;
             }
-            string xmlContenido66 = valorCampo;
             System.Xml.XmlNode parentNode38 = this.AgregarCasilla(xmlDocument, fila34, "txtNombreTransportista1_[i]", string.Empty, xmlContenido66, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode38, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
+            string xmlContenido68;
             if (form4116.ColeccionTransporte[0].CI != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].CI;
+                xmlContenido68 = form4116.ColeccionTransporte[0].CI;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido68 = string.Empty;
             }
-            string xmlContenido68 = valorCampo;
             System.Xml.XmlNode parentNode39 = this.AgregarCasilla(xmlDocument, fila34, "txtCITransp1_[i]", string.Empty, xmlContenido68, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode39, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido70;
             if (form4116.ColeccionTransporte[0].Nacionalidad != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Nacionalidad;
+                xmlContenido70 = form4116.ColeccionTransporte[0].Nacionalidad;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido70 = string.Empty;
             }
-            string xmlContenido70 = valorCampo;
             System.Xml.XmlNode parentNode40 = this.AgregarCasilla(xmlDocument, fila34, "txtNacionalidad1_[i]", string.Empty, xmlContenido70, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode40, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila35 = this.AgregarFila(xmlDocument, rubro12, "4", "division", "6", "B) DATOS DEL TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila36 = this.AgregarFila(xmlDocument, rubro12, "5", "normal", "3", string.Empty, string.Empty, string.Empty);
+            string xmlContenido72;
             if (form4116.ColeccionTransporte[0].EmpresaTransportadora != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].EmpresaTransportadora;
+                xmlContenido72 = form4116.ColeccionTransporte[0].EmpresaTransportadora;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido72 = string.Empty;
             }
-            string xmlContenido72 = valorCampo;
             System.Xml.XmlNode parentNode41 = this.AgregarCasilla(xmlDocument, fila36, "txtNombreTransp1_[i]", string.Empty, xmlContenido72, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode41, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
+            string xmlContenido74;
             if (form4116.ColeccionTransporte[0].NitEmpresaTransportadora != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
+                xmlContenido74 = form4116.ColeccionTransporte[0].NitEmpresaTransportadora.ToString();
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido74 = string.Empty;
             }
-            string xmlContenido74 = valorCampo;
             System.Xml.XmlNode parentNode42 = this.AgregarCasilla(xmlDocument, fila36, "txtNITTransp1_[i]", string.Empty, xmlContenido74, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode42, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila37 = this.AgregarFila(xmlDocument, rubro12, "6", "normal", "3", string.Empty, string.Empty, string.Empty);
+            string xmlContenido76;
             if (form4116.ColeccionTransporte[0].Placa != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Placa;
+                xmlContenido76 = form4116.ColeccionTransporte[0].Placa;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido76 = string.Empty;
             }
-            string xmlContenido76 = valorCampo;
             System.Xml.XmlNode parentNode43 = this.AgregarCasilla(xmlDocument, fila37, "txtPlaca1_[i]", string.Empty, xmlContenido76, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode43, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
+            string xmlContenido78;
             if (form4116.ColeccionTransporte[0].PaisPlaca != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].PaisPlaca;
+                xmlContenido78 = form4116.ColeccionTransporte[0].PaisPlaca;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido78 = string.Empty;
             }
-            string xmlContenido78 = valorCampo;
             System.Xml.XmlNode parentNode44 = this.AgregarCasilla(xmlDocument, fila37, "txtPaisPlaca1_[i]", string.Empty, xmlContenido78, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode44, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido80;
             if (form4116.ColeccionTransporte[0].TipoVehiculo != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].TipoVehiculo;
+                xmlContenido80 = form4116.ColeccionTransporte[0].TipoVehiculo;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido80 = string.Empty;
             }
-            string xmlContenido80 = valorCampo;
             System.Xml.XmlNode parentNode45 = this.AgregarCasilla(xmlDocument, fila37, "txtTipoVehiculo1_[i]", string.Empty, xmlContenido80, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode45, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
+            string xmlContenido82;
             if (form4116.ColeccionTransporte[0].Marca != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].Marca;
+                xmlContenido82 = form4116.ColeccionTransporte[0].Marca;
             }
             else
             {
-                valorCampo = string.Empty;
+                xmlContenido82 = string.Empty;
             }
-            string xmlContenido82 = valorCampo;
             System.Xml.XmlNode parentNode46 = this.AgregarCasilla(xmlDocument, fila37, "txtMarca1_[i]", string.Empty, xmlContenido82, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode46, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             xmlContenido82 = form4116.ColeccionTransporte[0].Capacidad.ToString();
+            string str9;
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].UnidadMedida;
+                str9 = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                valorCampo = string.Empty;
+                str9 = string.Empty;
             }
-            string str9 = valorCampo;
             System.Xml.XmlNode parentNode47 = this.AgregarCasilla(xmlDocument, fila37, "txtCapacidadCarga1_[i]", string.Empty, xmlContenido82 + " " + str9, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode47, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila38 = this.AgregarFila(xmlDocument, rubro12, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#FFFFFF", "#008000");
             System.Xml.XmlNode fila39 = this.AgregarFila(xmlDocument, rubro12, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
             // Annex legs print PorVia in the transport-type box, unlike the main form, which uses
             // TipoTransporte.
+            string str10;
             if (form4116.ColeccionTransporte[0].PorVia != null)
             {
-                valorCampo = form4116.ColeccionTransporte[0].PorVia;
+                str10 = form4116.ColeccionTransporte[0].PorVia;
             }
             else
             {
-                valorCampo = string.Empty;
+                str10 = string.Empty;
             }
-            string str10 = valorCampo;
             System.Xml.XmlNode parentNode48 = this.AgregarCasilla(xmlDocument, fila39, "txtTipoTransporte1_[i]", string.Empty, str10, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             // Legs 2 to 4 are always emitted. A leg beyond the collection's count prints empty
@@ -844,13 +832,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Conductor != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].Conductor;
+                    xmlContenido85 = form4116.ColeccionTransporte[1].Conductor;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido85 = string.Empty;
                 }
-                xmlContenido85 = valorCampo;
             }
             System.Xml.XmlNode parentNode49 = this.AgregarCasilla(xmlDocument, fila43, "txtNombreTransportista2_[i]", string.Empty, xmlContenido85, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode49, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -859,13 +846,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].CI != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].CI;
+                    xmlContenido86 = form4116.ColeccionTransporte[1].CI;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido86 = string.Empty;
                 }
-                xmlContenido86 = valorCampo;
             }
             System.Xml.XmlNode parentNode50 = this.AgregarCasilla(xmlDocument, fila43, "txtCITransp2_[i]", string.Empty, xmlContenido86, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode50, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -874,13 +860,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Nacionalidad != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].Nacionalidad;
+                    xmlContenido87 = form4116.ColeccionTransporte[1].Nacionalidad;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido87 = string.Empty;
                 }
-                xmlContenido87 = valorCampo;
             }
             System.Xml.XmlNode parentNode51 = this.AgregarCasilla(xmlDocument, fila43, "txtNacionalidad2_[i]", string.Empty, xmlContenido87, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode51, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -891,13 +876,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].EmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].EmpresaTransportadora;
+                    xmlContenido88 = form4116.ColeccionTransporte[1].EmpresaTransportadora;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido88 = string.Empty;
                 }
-                xmlContenido88 = valorCampo;
             }
             System.Xml.XmlNode parentNode52 = this.AgregarCasilla(xmlDocument, fila45, "txtNombreTransp2_[i]", string.Empty, xmlContenido88, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode52, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -906,13 +890,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].NitEmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].NitEmpresaTransportadora.ToString();
+                    xmlContenido89 = form4116.ColeccionTransporte[1].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido89 = string.Empty;
                 }
-                xmlContenido89 = valorCampo;
             }
             System.Xml.XmlNode parentNode53 = this.AgregarCasilla(xmlDocument, fila45, "txtNITTransp2_[i]", string.Empty, xmlContenido89, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode53, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -922,13 +905,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Placa != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].Placa;
+                    xmlContenido90 = form4116.ColeccionTransporte[1].Placa;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido90 = string.Empty;
                 }
-                xmlContenido90 = valorCampo;
             }
             System.Xml.XmlNode parentNode54 = this.AgregarCasilla(xmlDocument, fila46, "txtPlaca2_[i]", string.Empty, xmlContenido90, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode54, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -937,13 +919,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].PaisPlaca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].PaisPlaca;
+                    xmlContenido91 = form4116.ColeccionTransporte[1].PaisPlaca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido91 = string.Empty;
                 }
-                xmlContenido91 = valorCampo;
             }
             System.Xml.XmlNode parentNode55 = this.AgregarCasilla(xmlDocument, fila46, "txtPaisPlaca2_[i]", string.Empty, xmlContenido91, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode55, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -952,13 +933,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].TipoVehiculo != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].TipoVehiculo;
+                    xmlContenido92 = form4116.ColeccionTransporte[1].TipoVehiculo;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido92 = string.Empty;
                 }
-                xmlContenido92 = valorCampo;
             }
             System.Xml.XmlNode parentNode56 = this.AgregarCasilla(xmlDocument, fila46, "txtTipoVehiculo2_[i]", string.Empty, xmlContenido92, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode56, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -967,13 +947,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].Marca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].Marca;
+                    xmlContenido93 = form4116.ColeccionTransporte[1].Marca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido93 = string.Empty;
                 }
-                xmlContenido93 = valorCampo;
             }
             System.Xml.XmlNode parentNode57 = this.AgregarCasilla(xmlDocument, fila46, "txtMarca2_[i]", string.Empty, xmlContenido93, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode57, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -986,13 +965,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido94 = form4116.ColeccionTransporte[1].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[1].UnidadMedida != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].UnidadMedida;
+                    str11 = form4116.ColeccionTransporte[1].UnidadMedida;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    str11 = string.Empty;
                 }
-                str11 = valorCampo;
             }
             System.Xml.XmlNode parentNode58 = this.AgregarCasilla(xmlDocument, fila46, "txtCapacidadCarga2_[i]", string.Empty, xmlContenido94 + " " + str11, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode58, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1005,13 +983,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[1].PorVia != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[1].PorVia;
+                    xmlContenido95 = form4116.ColeccionTransporte[1].PorVia;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido95 = string.Empty;
                 }
-                xmlContenido95 = valorCampo;
             }
             System.Xml.XmlNode parentNode59 = this.AgregarCasilla(xmlDocument, fila48, "txtTipoTransporte2_[i]", string.Empty, xmlContenido95, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
@@ -1027,13 +1004,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Conductor != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].Conductor;
+                    xmlContenido96 = form4116.ColeccionTransporte[2].Conductor;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido96 = string.Empty;
                 }
-                xmlContenido96 = valorCampo;
             }
             System.Xml.XmlNode parentNode60 = this.AgregarCasilla(xmlDocument, fila52, "txtNombreTransportista3_[i]", string.Empty, xmlContenido96, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode60, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1042,13 +1018,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].CI != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].CI;
+                    xmlContenido97 = form4116.ColeccionTransporte[2].CI;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido97 = string.Empty;
                 }
-                xmlContenido97 = valorCampo;
             }
             System.Xml.XmlNode parentNode61 = this.AgregarCasilla(xmlDocument, fila52, "txtCITransp3_[i]", string.Empty, xmlContenido97, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode61, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1057,13 +1032,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Nacionalidad != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].Nacionalidad;
+                    xmlContenido98 = form4116.ColeccionTransporte[2].Nacionalidad;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido98 = string.Empty;
                 }
-                xmlContenido98 = valorCampo;
             }
             System.Xml.XmlNode parentNode62 = this.AgregarCasilla(xmlDocument, fila52, "txtNacionalidad3_[i]", string.Empty, xmlContenido98, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode62, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1074,13 +1048,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].EmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].EmpresaTransportadora;
+                    xmlContenido99 = form4116.ColeccionTransporte[2].EmpresaTransportadora;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido99 = string.Empty;
                 }
-                xmlContenido99 = valorCampo;
             }
             System.Xml.XmlNode parentNode63 = this.AgregarCasilla(xmlDocument, fila54, "txtNombreTransp3_[i]", string.Empty, xmlContenido99, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode63, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -1089,13 +1062,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].NitEmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].NitEmpresaTransportadora.ToString();
+                    xmlContenido100 = form4116.ColeccionTransporte[2].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido100 = string.Empty;
                 }
-                xmlContenido100 = valorCampo;
             }
             System.Xml.XmlNode parentNode64 = this.AgregarCasilla(xmlDocument, fila54, "txtNITTransp3_[i]", string.Empty, xmlContenido100, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode64, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1105,13 +1077,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Placa != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].Placa;
+                    xmlContenido101 = form4116.ColeccionTransporte[2].Placa;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido101 = string.Empty;
                 }
-                xmlContenido101 = valorCampo;
             }
             System.Xml.XmlNode parentNode65 = this.AgregarCasilla(xmlDocument, fila55, "txtPlaca3_[i]", string.Empty, xmlContenido101, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode65, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1120,13 +1091,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].PaisPlaca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].PaisPlaca;
+                    xmlContenido102 = form4116.ColeccionTransporte[2].PaisPlaca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido102 = string.Empty;
                 }
-                xmlContenido102 = valorCampo;
             }
             System.Xml.XmlNode parentNode66 = this.AgregarCasilla(xmlDocument, fila55, "txtPaisPlaca3_[i]", string.Empty, xmlContenido102, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode66, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1135,13 +1105,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].TipoVehiculo != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].TipoVehiculo;
+                    xmlContenido103 = form4116.ColeccionTransporte[2].TipoVehiculo;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido103 = string.Empty;
                 }
-                xmlContenido103 = valorCampo;
             }
             System.Xml.XmlNode parentNode67 = this.AgregarCasilla(xmlDocument, fila55, "txtTipoVehiculo3_[i]", string.Empty, xmlContenido103, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode67, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1150,13 +1119,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].Marca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].Marca;
+                    xmlContenido104 = form4116.ColeccionTransporte[2].Marca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido104 = string.Empty;
                 }
-                xmlContenido104 = valorCampo;
             }
             System.Xml.XmlNode parentNode68 = this.AgregarCasilla(xmlDocument, fila55, "txtMarca3_[i]", string.Empty, xmlContenido104, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode68, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1167,13 +1135,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido105 = form4116.ColeccionTransporte[2].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[2].UnidadMedida != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].UnidadMedida;
+                    str12 = form4116.ColeccionTransporte[2].UnidadMedida;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    str12 = string.Empty;
                 }
-                str12 = valorCampo;
             }
             System.Xml.XmlNode parentNode69 = this.AgregarCasilla(xmlDocument, fila55, "txtCapacidadCarga3_[i]", string.Empty, xmlContenido105 + " " + str12, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode69, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1184,13 +1151,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[2].PorVia != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[2].PorVia;
+                    xmlContenido106 = form4116.ColeccionTransporte[2].PorVia;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido106 = string.Empty;
                 }
-                xmlContenido106 = valorCampo;
             }
             System.Xml.XmlNode parentNode70 = this.AgregarCasilla(xmlDocument, fila57, "txtTipoTransporte3_[i]", string.Empty, xmlContenido106, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
@@ -1204,13 +1170,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Conductor != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].Conductor;
+                    xmlContenido107 = form4116.ColeccionTransporte[3].Conductor;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido107 = string.Empty;
                 }
-                xmlContenido107 = valorCampo;
             }
             System.Xml.XmlNode parentNode71 = this.AgregarCasilla(xmlDocument, fila61, "txtNombreTransportista4_[i]", string.Empty, xmlContenido107, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode71, "NOMBRES Y APELLIDOS DEL CONDUCTOR", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1219,13 +1184,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].CI != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].CI;
+                    xmlContenido108 = form4116.ColeccionTransporte[3].CI;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido108 = string.Empty;
                 }
-                xmlContenido108 = valorCampo;
             }
             System.Xml.XmlNode parentNode72 = this.AgregarCasilla(xmlDocument, fila61, "txtCITransp4_[i]", string.Empty, xmlContenido108, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode72, "CI", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1234,13 +1198,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Nacionalidad != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].Nacionalidad;
+                    xmlContenido109 = form4116.ColeccionTransporte[3].Nacionalidad;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido109 = string.Empty;
                 }
-                xmlContenido109 = valorCampo;
             }
             System.Xml.XmlNode parentNode73 = this.AgregarCasilla(xmlDocument, fila61, "txtNacionalidad4_[i]", string.Empty, xmlContenido109, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode73, "NACIONALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1251,13 +1214,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].EmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].EmpresaTransportadora;
+                    xmlContenido110 = form4116.ColeccionTransporte[3].EmpresaTransportadora;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido110 = string.Empty;
                 }
-                xmlContenido110 = valorCampo;
             }
             System.Xml.XmlNode parentNode74 = this.AgregarCasilla(xmlDocument, fila63, "txtNombreTransp4_[i]", string.Empty, xmlContenido110, "txt", "titulo", "01", "3", "60%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode74, "NOMBRE O RAZÓN SOCIAL DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "3", string.Empty);
@@ -1266,13 +1228,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].NitEmpresaTransportadora != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].NitEmpresaTransportadora.ToString();
+                    xmlContenido111 = form4116.ColeccionTransporte[3].NitEmpresaTransportadora.ToString();
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido111 = string.Empty;
                 }
-                xmlContenido111 = valorCampo;
             }
             System.Xml.XmlNode parentNode75 = this.AgregarCasilla(xmlDocument, fila63, "txtNITTransp4_[i]", string.Empty, xmlContenido111, "txt", "titulo", "02", "2", "40%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode75, "NIT DE LA EMPRESA TRANSPORTADORA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1282,13 +1243,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Placa != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].Placa;
+                    xmlContenido112 = form4116.ColeccionTransporte[3].Placa;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido112 = string.Empty;
                 }
-                xmlContenido112 = valorCampo;
             }
             System.Xml.XmlNode parentNode76 = this.AgregarCasilla(xmlDocument, fila64, "txtPlaca4_[i]", string.Empty, xmlContenido112, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             this.AgregarTitulo(xmlDocument, parentNode76, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
@@ -1297,13 +1257,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].PaisPlaca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].PaisPlaca;
+                    xmlContenido113 = form4116.ColeccionTransporte[3].PaisPlaca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido113 = string.Empty;
                 }
-                xmlContenido113 = valorCampo;
             }
             System.Xml.XmlNode parentNode77 = this.AgregarCasilla(xmlDocument, fila64, "txtPaisPlaca4_[i]", string.Empty, xmlContenido113, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode77, "PAIS DE ORIGEN DE LA PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1312,13 +1271,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].TipoVehiculo != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].TipoVehiculo;
+                    xmlContenido114 = form4116.ColeccionTransporte[3].TipoVehiculo;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido114 = string.Empty;
                 }
-                xmlContenido114 = valorCampo;
             }
             System.Xml.XmlNode parentNode78 = this.AgregarCasilla(xmlDocument, fila64, "txtTipoVehiculo4_[i]", string.Empty, xmlContenido114, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode78, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1327,13 +1285,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].Marca != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].Marca;
+                    xmlContenido115 = form4116.ColeccionTransporte[3].Marca;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido115 = string.Empty;
                 }
-                xmlContenido115 = valorCampo;
             }
             System.Xml.XmlNode parentNode79 = this.AgregarCasilla(xmlDocument, fila64, "txtMarca4_[i]", string.Empty, xmlContenido115, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode79, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1344,13 +1301,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 xmlContenido116 = form4116.ColeccionTransporte[3].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[3].UnidadMedida != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].UnidadMedida;
+                    str13 = form4116.ColeccionTransporte[3].UnidadMedida;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    str13 = string.Empty;
                 }
-                str13 = valorCampo;
             }
             System.Xml.XmlNode parentNode80 = this.AgregarCasilla(xmlDocument, fila64, "txtCapacidadCarga4_[i]", string.Empty, xmlContenido116 + " " + str13, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode80, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
@@ -1361,13 +1317,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             {
                 if (form4116.ColeccionTransporte[3].PorVia != null)
                 {
-                    valorCampo = form4116.ColeccionTransporte[3].PorVia;
+                    xmlContenido117 = form4116.ColeccionTransporte[3].PorVia;
                 }
                 else
                 {
-                    valorCampo = string.Empty;
+                    xmlContenido117 = string.Empty;
                 }
-                xmlContenido117 = valorCampo;
             }
             System.Xml.XmlNode parentNode81 = this.AgregarCasilla(xmlDocument, fila66, "txtTipoTransporte4_[i]", string.Empty, xmlContenido117, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
             // After the four fixed legs, the whole transport collection is passed to
