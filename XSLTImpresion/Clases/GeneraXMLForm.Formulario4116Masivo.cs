@@ -151,7 +151,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode fila3_1 = this.AgregarFila(xmlDocument, rubro3, "1", "normal", "3", string.Empty, string.Empty, string.Empty);
             string xmlContenido3 = string.Empty;
             string xmlContenido4 = string.Empty;
-            string str2 = string.Empty;
+            string justificacion = string.Empty;
             // For an original, the form code, order number and justification boxes of rubro B all
             // stay empty.
             if (rectificatoria == 0L)
@@ -173,17 +173,17 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 {
                     xmlContenido5 = string.Empty;
                 }
-                str2 = xmlContenido5;
+                justificacion = xmlContenido5;
                 // The motive is broken up by SeparadorPalabras with a width of 90 before printing,
                 // then trimmed. A null motive becomes empty first, so the helper never receives
                 // null.
-                str2 = this.SeparadorPalabras(str2, 90).Trim();
+                justificacion = this.SeparadorPalabras(justificacion, 90).Trim();
             }
             System.Xml.XmlNode textBox3 = this.AgregarCasillaTituloColumnas(xmlDocument, fila3_1, "txtFormulario_[i]", "537", xmlContenido4, "txt", "tituloColumnas", "01", "4", "10%", string.Empty, "no", "1", "left", "COD.");
             this.AgregarTitulo(xmlDocument, textBox3, "FORMULARIO", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
             System.Xml.XmlNode textBox4 = this.AgregarCasillaTituloColumnas(xmlDocument, fila3_1, "txtNroOrdenRectificar_[i]", "521", xmlContenido3, "txt", "tituloColumnas", "01", "4", "15%", string.Empty, "no", "1", "left", "COD.");
             this.AgregarTitulo(xmlDocument, textBox4, "NRO. DE ORDEN", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
-            System.Xml.XmlNode parentNode7 = this.AgregarCasilla(xmlDocument, fila3_1, "txtJustificacion_[i]", string.Empty, str2, "txt", "titulo", "01", "4", "75%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode7 = this.AgregarCasilla(xmlDocument, fila3_1, "txtJustificacion_[i]", string.Empty, justificacion, "txt", "titulo", "01", "4", "75%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode7, "JUSTIFICACIÓN DE LA RECTIFICACIÓN", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
             System.Xml.XmlNode rubro4 = this.AgregarRubro(xmlDocument, parentNode2, "4_[i]", "04", "normal", "33%", "no");
             this.AgregarTitulo(xmlDocument, rubro4, "SECTOR ECONOMICO", "left", "bold", "1", "C", "si", "12px", "arial", "1px", "3", "rubro");
@@ -343,32 +343,32 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // Capacity and unit share one box joined by a space; for example, capacity 30 and unit
             // "TN" print "30 TN". A null unit still leaves the trailing space.
             xmlContenido27 = form4116.ColeccionTransporte[0].Capacidad.ToString();
-            string str3;
+            string unidadMedida;
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                str3 = form4116.ColeccionTransporte[0].UnidadMedida;
+                unidadMedida = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                str3 = string.Empty;
+                unidadMedida = string.Empty;
             }
-            System.Xml.XmlNode parentNode17 = this.AgregarCasilla(xmlDocument, fila14, "txtCapacidadCarga_[i]", string.Empty, xmlContenido27 + " " + str3, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode17 = this.AgregarCasilla(xmlDocument, fila14, "txtCapacidadCarga_[i]", string.Empty, xmlContenido27 + " " + unidadMedida, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode17, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             System.Xml.XmlNode fila15 = this.AgregarFila(xmlDocument, rubro5, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#FFFFFF", "#008000");
             System.Xml.XmlNode fila16 = this.AgregarFila(xmlDocument, rubro5, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
             // The main form's transport type comes from TipoTransporte. The annex legs use PorVia
             // for the same box.
-            string str4;
+            string tipoTransporte;
             if (form4116.ColeccionTransporte[0].TipoTransporte != null)
             {
-                str4 = form4116.ColeccionTransporte[0].TipoTransporte;
+                tipoTransporte = form4116.ColeccionTransporte[0].TipoTransporte;
             }
             else
             {
-                str4 = string.Empty;
+                tipoTransporte = string.Empty;
             }
-            System.Xml.XmlNode parentNode18 = this.AgregarCasilla(xmlDocument, fila16, "txtTipoTransporte_[i]", string.Empty, str4, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode18 = this.AgregarCasilla(xmlDocument, fila16, "txtTipoTransporte_[i]", string.Empty, tipoTransporte, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             System.Xml.XmlNode rubro6 = this.AgregarRubro(xmlDocument, parentNode2, "6", "06", "normal", "100%", "no");
             System.Xml.XmlNode fila17 = this.AgregarFila(xmlDocument, rubro6, "1", "division", "4", "RUBRO 2 - PUNTO DE DESPACHO", "#FFFFFF", "#008000");
@@ -792,31 +792,31 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             this.AgregarTitulo(xmlDocument, parentNode46, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             xmlContenido82 = form4116.ColeccionTransporte[0].Capacidad.ToString();
-            string str9;
+            string unidadMedidaTramo1;
             if (form4116.ColeccionTransporte[0].UnidadMedida != null)
             {
-                str9 = form4116.ColeccionTransporte[0].UnidadMedida;
+                unidadMedidaTramo1 = form4116.ColeccionTransporte[0].UnidadMedida;
             }
             else
             {
-                str9 = string.Empty;
+                unidadMedidaTramo1 = string.Empty;
             }
-            System.Xml.XmlNode parentNode47 = this.AgregarCasilla(xmlDocument, fila37, "txtCapacidadCarga1_[i]", string.Empty, xmlContenido82 + " " + str9, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode47 = this.AgregarCasilla(xmlDocument, fila37, "txtCapacidadCarga1_[i]", string.Empty, xmlContenido82 + " " + unidadMedidaTramo1, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode47, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila38 = this.AgregarFila(xmlDocument, rubro12, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#FFFFFF", "#008000");
             System.Xml.XmlNode fila39 = this.AgregarFila(xmlDocument, rubro12, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
             // Annex legs print PorVia in the transport-type box, unlike the main form, which uses
             // TipoTransporte.
-            string str10;
+            string porViaTramo1;
             if (form4116.ColeccionTransporte[0].PorVia != null)
             {
-                str10 = form4116.ColeccionTransporte[0].PorVia;
+                porViaTramo1 = form4116.ColeccionTransporte[0].PorVia;
             }
             else
             {
-                str10 = string.Empty;
+                porViaTramo1 = string.Empty;
             }
-            System.Xml.XmlNode parentNode48 = this.AgregarCasilla(xmlDocument, fila39, "txtTipoTransporte1_[i]", string.Empty, str10, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode48 = this.AgregarCasilla(xmlDocument, fila39, "txtTipoTransporte1_[i]", string.Empty, porViaTramo1, "txt", "titulo", "01", "5", "50%", string.Empty, "no", "1", "left");
 
             // Legs 2 to 4 are always emitted. A leg beyond the collection's count prints empty
             // boxes, so the annex keeps a fixed four-block layout.
@@ -959,20 +959,20 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // If leg 2 is missing, the capacity box still receives the joining space: "" + " " +
             // "" prints " ".
             string xmlContenido94 = string.Empty;
-            string str11 = string.Empty;
+            string unidadMedidaTramo2 = string.Empty;
             if (form4116.ColeccionTransporte.Count > 1)
             {
                 xmlContenido94 = form4116.ColeccionTransporte[1].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[1].UnidadMedida != null)
                 {
-                    str11 = form4116.ColeccionTransporte[1].UnidadMedida;
+                    unidadMedidaTramo2 = form4116.ColeccionTransporte[1].UnidadMedida;
                 }
                 else
                 {
-                    str11 = string.Empty;
+                    unidadMedidaTramo2 = string.Empty;
                 }
             }
-            System.Xml.XmlNode parentNode58 = this.AgregarCasilla(xmlDocument, fila46, "txtCapacidadCarga2_[i]", string.Empty, xmlContenido94 + " " + str11, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode58 = this.AgregarCasilla(xmlDocument, fila46, "txtCapacidadCarga2_[i]", string.Empty, xmlContenido94 + " " + unidadMedidaTramo2, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode58, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             // On legs 2 to 4 the transport-type banner is black on white, while leg 1 uses white
             // on green.
@@ -1129,20 +1129,20 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode parentNode68 = this.AgregarCasilla(xmlDocument, fila55, "txtMarca3_[i]", string.Empty, xmlContenido104, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode68, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             string xmlContenido105 = string.Empty;
-            string str12 = string.Empty;
+            string unidadMedidaTramo3 = string.Empty;
             if (form4116.ColeccionTransporte.Count > 2)
             {
                 xmlContenido105 = form4116.ColeccionTransporte[2].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[2].UnidadMedida != null)
                 {
-                    str12 = form4116.ColeccionTransporte[2].UnidadMedida;
+                    unidadMedidaTramo3 = form4116.ColeccionTransporte[2].UnidadMedida;
                 }
                 else
                 {
-                    str12 = string.Empty;
+                    unidadMedidaTramo3 = string.Empty;
                 }
             }
-            System.Xml.XmlNode parentNode69 = this.AgregarCasilla(xmlDocument, fila55, "txtCapacidadCarga3_[i]", string.Empty, xmlContenido105 + " " + str12, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode69 = this.AgregarCasilla(xmlDocument, fila55, "txtCapacidadCarga3_[i]", string.Empty, xmlContenido105 + " " + unidadMedidaTramo3, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode69, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila56 = this.AgregarFila(xmlDocument, rubro14, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila57 = this.AgregarFila(xmlDocument, rubro14, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
@@ -1295,20 +1295,20 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             System.Xml.XmlNode parentNode79 = this.AgregarCasilla(xmlDocument, fila64, "txtMarca4_[i]", string.Empty, xmlContenido115, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode79, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             string xmlContenido116 = string.Empty;
-            string str13 = string.Empty;
+            string unidadMedidaTramo4 = string.Empty;
             if (form4116.ColeccionTransporte.Count > 3)
             {
                 xmlContenido116 = form4116.ColeccionTransporte[3].Capacidad.ToString();
                 if (form4116.ColeccionTransporte[3].UnidadMedida != null)
                 {
-                    str13 = form4116.ColeccionTransporte[3].UnidadMedida;
+                    unidadMedidaTramo4 = form4116.ColeccionTransporte[3].UnidadMedida;
                 }
                 else
                 {
-                    str13 = string.Empty;
+                    unidadMedidaTramo4 = string.Empty;
                 }
             }
-            System.Xml.XmlNode parentNode80 = this.AgregarCasilla(xmlDocument, fila64, "txtCapacidadCarga4_[i]", string.Empty, xmlContenido116 + " " + str13, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            System.Xml.XmlNode parentNode80 = this.AgregarCasilla(xmlDocument, fila64, "txtCapacidadCarga4_[i]", string.Empty, xmlContenido116 + " " + unidadMedidaTramo4, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             this.AgregarTitulo(xmlDocument, parentNode80, "CAPACIDAD DE CARGA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
             System.Xml.XmlNode fila65 = this.AgregarFila(xmlDocument, rubro15, "7", "division", "5", "C) TIPO DE TRANSPORTE", "#000000", "#FFFFFF");
             System.Xml.XmlNode fila66 = this.AgregarFila(xmlDocument, rubro15, "8", "normal", "2", string.Empty, string.Empty, string.Empty);
