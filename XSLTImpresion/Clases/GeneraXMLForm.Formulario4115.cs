@@ -54,8 +54,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // The numeroOrden attribute on the formulario node is always empty; the variable is
             // then reused as a scratch holder for each box's value, and the real order number is
             // printed only in the txtNroOrden box.
-            var codParteCodControl = string.Empty;
-            atributoNroOrden.Value = codParteCodControl;
+            var valorCasilla = string.Empty;
+            atributoNroOrden.Value = valorCasilla;
             nodoFormulario.Attributes.Append(atributoNroOrden);
 
             var atributoVisibleNroOrden = documento.CreateAttribute("nroOrdenVisible");
@@ -122,13 +122,13 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // NumeroOrden is rendered with ToString(), so its text follows that type's default
             // formatting.
-            codParteCodControl = form4115.Cabecera.NumeroOrden.ToString() != null ? form4115.Cabecera.NumeroOrden.ToString() : string.Empty;
+            valorCasilla = form4115.Cabecera.NumeroOrden.ToString() != null ? form4115.Cabecera.NumeroOrden.ToString() : string.Empty;
 
-            nodoCasilla = AgregarCasilla(documento, nodoFilaI01, "txtNroOrden", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(documento, nodoFilaI01, "txtNroOrden", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "N° DE ORDEN", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.Cabecera.Nit.ToString() != null ? form4115.Cabecera.Nit.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaI01, "txtNIT", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.Cabecera.Nit.ToString() != null ? form4115.Cabecera.Nit.ToString() : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaI01, "txtNIT", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             // These stay 0 unless the branch below assigns them, and then the day, month and year
@@ -163,8 +163,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             XmlNode nodoFilaI02 = AgregarFila(documento, nodoRubroI, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.Cabecera.NombreRazonSocial != null ? form4115.Cabecera.NombreRazonSocial : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaI02, "txtNombreRazonSocial", string.Empty, codParteCodControl, "txt", "titulo", "01", "8", "90%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.Cabecera.NombreRazonSocial != null ? form4115.Cabecera.NombreRazonSocial : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaI02, "txtNombreRazonSocial", string.Empty, valorCasilla, "txt", "titulo", "01", "8", "90%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NOMBRES Y APELLIDOS O RAZON SOCIAL:", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoRubroII = AgregarRubro(documento, nodoPagina, "3", "03", "normal", "100%", "no");
@@ -182,25 +182,25 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             XmlNode nodoFilaII02 = AgregarFila(documento, nodoRubroII, "2", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PuntoSalida.Distrito != null ? form4115.PuntoDespacho.PuntoSalida.Distrito : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaII02, "txtDistrito", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "40%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PuntoSalida.Distrito != null ? form4115.PuntoDespacho.PuntoSalida.Distrito : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaII02, "txtDistrito", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "DISTRITO  ", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PuntoSalida.Localidad != null ? form4115.PuntoDespacho.PuntoSalida.Localidad : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaII02, "txtLocalidad", string.Empty, codParteCodControl, "txt", "titulo", "02", "1", "60%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PuntoSalida.Localidad != null ? form4115.PuntoDespacho.PuntoSalida.Localidad : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaII02, "txtLocalidad", string.Empty, valorCasilla, "txt", "titulo", "02", "1", "60%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "LOCALIDAD", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoFilaII03 = AgregarFila(documento, nodoRubroII, "3", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PorDia.ToString() != null ? form4115.PuntoDespacho.PorDia.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaII03, "txtDias", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PorDia.ToString() != null ? form4115.PuntoDespacho.PorDia.ToString() : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaII03, "txtDias", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "TRANSITO VALIDO POR (DIAS)", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.NroFactura.ToString() != null ? form4115.PuntoDespacho.NroFactura.ToString() : string.Empty;
+            valorCasilla = form4115.PuntoDespacho.NroFactura.ToString() != null ? form4115.PuntoDespacho.NroFactura.ToString() : string.Empty;
             string duiDue = form4115.PuntoDespacho.DuiDue != null ? form4115.PuntoDespacho.DuiDue : string.Empty;
             // The invoice number and DuiDue are joined with no separator, so "123" and "A45" print
             // as "123A45"; a null DuiDue adds nothing.
-            nodoCasilla = AgregarCasilla(documento, nodoFilaII03, "txtFacturaPoliza", string.Empty, codParteCodControl + duiDue, "txt", "titulo", "02", "1", "50%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(documento, nodoFilaII03, "txtFacturaPoliza", string.Empty, valorCasilla + duiDue, "txt", "titulo", "02", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "FACTURA, POLIZA EXPORT./IMPORT. Nro.", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoRubroIII = AgregarRubro(documento, nodoPagina, "4", "04", "normal", "100%", "no");
@@ -230,16 +230,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             XmlNode nodoRubroV = AgregarRubro(documento, nodoPagina, "6", "06", "normal", "100%", "no");
             XmlNode nodoFilaV01 = AgregarFila(documento, nodoRubroV, "1", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.NombreRazonSocialComprador != null ? form4115.PuntoDespacho.NombreRazonSocialComprador : string.Empty;
+            valorCasilla = form4115.PuntoDespacho.NombreRazonSocialComprador != null ? form4115.PuntoDespacho.NombreRazonSocialComprador : string.Empty;
             // Only one recipient is printed, taken from the buyer fields of PuntoDespacho, even
             // when VARIOS is marked.
-            nodoCasilla = AgregarCasilla(documento, nodoFilaV01, "txtNombreDestinatario1", string.Empty, codParteCodControl, "txt", "titulo", "01", "3", "100%", string.Empty, "no", "1", "left");
+            nodoCasilla = AgregarCasilla(documento, nodoFilaV01, "txtNombreDestinatario1", string.Empty, valorCasilla, "txt", "titulo", "01", "3", "100%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "3", string.Empty);
 
             XmlNode nodoFilaV02 = AgregarFila(documento, nodoRubroV, "2", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.NITCIComprador != null ? form4115.PuntoDespacho.NITCIComprador : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaV02, "txtNitDestinatario", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "40%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.NITCIComprador != null ? form4115.PuntoDespacho.NITCIComprador : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaV02, "txtNitDestinatario", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "40%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             string calleLlegada = form4115.PuntoDespacho.PuntoLlegada.CalleAvenida != null ? form4115.PuntoDespacho.PuntoLlegada.CalleAvenida : string.Empty;
@@ -253,16 +253,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             XmlNode nodoFilaV03 = AgregarFila(documento, nodoRubroV, "3", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PuntoLlegada.Departamento != null ? form4115.PuntoDespacho.PuntoLlegada.Departamento : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtDepartamentoDest1", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PuntoLlegada.Departamento != null ? form4115.PuntoDespacho.PuntoLlegada.Departamento : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtDepartamentoDest1", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "DEPARTAMENTO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PuntoLlegada.Distrito != null ? form4115.PuntoDespacho.PuntoLlegada.Distrito : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtDistritoDest1", string.Empty, codParteCodControl, "txt", "titulo", "02", "1", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PuntoLlegada.Distrito != null ? form4115.PuntoDespacho.PuntoLlegada.Distrito : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtDistritoDest1", string.Empty, valorCasilla, "txt", "titulo", "02", "1", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "DISTRITO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.PuntoDespacho.PuntoLlegada.Localidad != null ? form4115.PuntoDespacho.PuntoLlegada.Localidad : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtLocalidadDest1", string.Empty, codParteCodControl, "txt", "titulo", "02", "1", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.PuntoDespacho.PuntoLlegada.Localidad != null ? form4115.PuntoDespacho.PuntoLlegada.Localidad : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaV03, "txtLocalidadDest1", string.Empty, valorCasilla, "txt", "titulo", "02", "1", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "LOCALIDAD", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoRubroVI = AgregarRubro(documento, nodoPagina, "7", "07", "normal", "100%", "no");
@@ -273,30 +273,30 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // Every carrier field reads only the first entry of ColeccionTransporte, so the
             // collection must hold at least one element or this index throws; any further entries
             // never reach the printed form.
-            codParteCodControl = form4115.ColeccionTransporte[0].Conductor != null ? form4115.ColeccionTransporte[0].Conductor : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI01, "txtNombreTransportista", string.Empty, codParteCodControl, "txt", "titulo", "01", "4", "70%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].Conductor != null ? form4115.ColeccionTransporte[0].Conductor : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI01, "txtNombreTransportista", string.Empty, valorCasilla, "txt", "titulo", "01", "4", "70%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NOMBRES Y APELLIDOS O RAZON SOCIAL", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].CI != null ? form4115.ColeccionTransporte[0].CI : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI01, "txtCITransp", string.Empty, codParteCodControl, "txt", "titulo", "02", "1", "30%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].CI != null ? form4115.ColeccionTransporte[0].CI : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI01, "txtCITransp", string.Empty, valorCasilla, "txt", "titulo", "02", "1", "30%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "CI", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoFilaVI02 = AgregarFila(documento, nodoRubroVI, "2", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].NitEmpresaTransportadora.ToString() != null ? form4115.ColeccionTransporte[0].NitEmpresaTransportadora.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtNITTransp", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].NitEmpresaTransportadora.ToString() != null ? form4115.ColeccionTransporte[0].NitEmpresaTransportadora.ToString() : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtNITTransp", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].TipoVehiculo != null ? form4115.ColeccionTransporte[0].TipoVehiculo : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtTipoVehiculo", string.Empty, codParteCodControl, "txt", "titulo", "02", "2", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].TipoVehiculo != null ? form4115.ColeccionTransporte[0].TipoVehiculo : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtTipoVehiculo", string.Empty, valorCasilla, "txt", "titulo", "02", "2", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "TIPO DE VEHICULO", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].Marca != null ? form4115.ColeccionTransporte[0].Marca : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtMarca", string.Empty, codParteCodControl, "txt", "titulo", "03", "1", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].Marca != null ? form4115.ColeccionTransporte[0].Marca : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtMarca", string.Empty, valorCasilla, "txt", "titulo", "03", "1", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "MARCA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].Placa != null ? form4115.ColeccionTransporte[0].Placa : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtPlaca", string.Empty, codParteCodControl, "txt", "titulo", "04", "1", "25%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].Placa != null ? form4115.ColeccionTransporte[0].Placa : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVI02, "txtPlaca", string.Empty, valorCasilla, "txt", "titulo", "04", "1", "25%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "PLACA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             // SE TRANSPORTA and POR VIA are free-text boxes without their own title; the rubro
@@ -306,16 +306,16 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             XmlNode nodoFilaVII01 = AgregarFila(documento, nodoRubroVII, "1", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].SeTransporta != null ? form4115.ColeccionTransporte[0].SeTransporta : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVII01, "txtSeTransporta", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].SeTransporta != null ? form4115.ColeccionTransporte[0].SeTransporta : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVII01, "txtSeTransporta", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
 
             XmlNode nodoRubroVIII = AgregarRubro(documento, nodoPagina, "9", "09", "normal", "100%", "no");
             AgregarTitulo(documento, nodoRubroVIII, "POR VIA", "left", "bold", "1", string.Empty, "no", "14px", "arial", "1px", "1", "rubro");
 
             XmlNode nodoFilaVIII01 = AgregarFila(documento, nodoRubroVIII, "1", "normal", "3", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.ColeccionTransporte[0].PorVia != null ? form4115.ColeccionTransporte[0].PorVia : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaVIII01, "txtPorVia", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.ColeccionTransporte[0].PorVia != null ? form4115.ColeccionTransporte[0].PorVia : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaVIII01, "txtPorVia", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "100%", string.Empty, "no", "1", "left");
 
             // Each product table begins with a header row of nine label columns whose widths add
             // up to 100% (5+20+10×6+15). The rows that follow come from the matching
@@ -401,12 +401,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             nodoCasilla = AgregarCasilla(documento, nodoFilaXI01, "txtForm_A", string.Empty, "4115", "txt", "titulo", "01", "1", "10%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "FORM.", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.Cabecera.NumeroOrden.ToString() != null ? form4115.Cabecera.NumeroOrden.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaXI01, "txtNroOrden_A", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.Cabecera.NumeroOrden.ToString() != null ? form4115.Cabecera.NumeroOrden.ToString() : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaXI01, "txtNroOrden_A", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "N° DE ORDEN", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
-            codParteCodControl = form4115.Cabecera.Nit.ToString() != null ? form4115.Cabecera.Nit.ToString() : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaXI01, "txtNIT_A", string.Empty, codParteCodControl, "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.Cabecera.Nit.ToString() != null ? form4115.Cabecera.Nit.ToString() : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaXI01, "txtNIT_A", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "30%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             // The annex copy repeats the header values, so these are reset and read again from the
@@ -441,8 +441,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             // than "2" as in the first header.
             XmlNode nodoFilaXI02 = AgregarFila(documento, nodoRubroXI, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
 
-            codParteCodControl = form4115.Cabecera.NombreRazonSocial != null ? form4115.Cabecera.NombreRazonSocial : string.Empty;
-            nodoCasilla = AgregarCasilla(documento, nodoFilaXI02, "txtNombreRazonSocial_A", string.Empty, codParteCodControl, "txt", "titulo", "01", "8", "90%", string.Empty, "no", "1", "left");
+            valorCasilla = form4115.Cabecera.NombreRazonSocial != null ? form4115.Cabecera.NombreRazonSocial : string.Empty;
+            nodoCasilla = AgregarCasilla(documento, nodoFilaXI02, "txtNombreRazonSocial_A", string.Empty, valorCasilla, "txt", "titulo", "01", "8", "90%", string.Empty, "no", "1", "left");
             AgregarTitulo(documento, nodoCasilla, "NOMBRES Y APELLIDOS O RAZON SOCIAL:", "left", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
 
             XmlNode nodoRubroXII = AgregarRubro(documento, nodoPagina, "17", "17", "normal", "100%", "no");

@@ -72,8 +72,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("numeroOrden");
             // The form's order number is shown on the header because nroOrdenVisible is "si".
-            string numaux = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
-            attribute.Value = numaux;
+            string valorCasilla = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
+            attribute.Value = valorCasilla;
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("nroOrdenVisible");
             attribute.Value = "si";
@@ -123,18 +123,18 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             XmlNode rubro1 = AgregarRubro(doc, page, "1", "01", "normal", "100%", "no");
             AgregarTitulo(doc, rubro1, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             XmlNode fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
-            numaux = string.Empty;
+            valorCasilla = string.Empty;
             // A null name becomes an empty string so the box still renders.
-            numaux = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
-            XmlNode casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial", string.Empty, numaux, "lbl", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
+            valorCasilla = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
+            XmlNode casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial", string.Empty, valorCasilla, "lbl", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
 
             // Rubro 2 carries the NIT, the FECHA DE ENVIO container and the DDJJ ORIGINAL mark in
             // one row.
             rubro1 = AgregarRubro(doc, page, "2", "02", "normal", "100%", "no");
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             string nit = form4116.Cabecera.Nit.ToString();
-            numaux = nit == null ? string.Empty : nit.ToString();
-            casilla1 = AgregarCasilla(doc, fila011, "txtNIT", string.Empty, numaux, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
+            valorCasilla = nit == null ? string.Empty : nit.ToString();
+            casilla1 = AgregarCasilla(doc, fila011, "txtNIT", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The FECHA DE ENVIO box is a container. The day, month and year boxes below are
             // nested in a row appended to this casilla, not to fila011, so they render inside it.
@@ -188,10 +188,10 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "3", string.Empty, string.Empty, string.Empty);
 
             string nro = string.Empty;
-            numaux = string.Empty;
+            valorCasilla = string.Empty;
             string justificacionTMP = string.Empty;
             // For an original declaration the FORMULARIO, NRO. DE ORDEN and JUSTIFICACIÓN boxes
-            // all stay empty. numaux was cleared just above, so it does not leak the razón social
+            // all stay empty. valorCasilla was cleared just above, so it does not leak the razón social
             // into the form box.
             if (paux == 0)
             {
@@ -202,7 +202,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
                 // For a rectification the form code is fixed at "4116" and the order number is
                 // printed in its decimal form. For example, paux 1234 prints as "1234".
-                numaux = "4116";
+                valorCasilla = "4116";
                 nro = (paux.ToString());
                 justificacionTMP = (form4116.Cabecera.MotivoRectificacion == null ? string.Empty : form4116.Cabecera.MotivoRectificacion);
                 // The reason is passed through SeparadorPalabras with a width of 90 and then
@@ -213,7 +213,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             // The boxes with heading columns carry the form's own field codes, 537 and 521, which
             // print beside the "COD." label.
-            casilla1 = AgregarCasillaTituloColumnas(doc, fila011, "txtFormulario", "537", numaux, "txt", "tituloColumnas", "01", "4", "10%", string.Empty, "no", "1", "left", "COD.");
+            casilla1 = AgregarCasillaTituloColumnas(doc, fila011, "txtFormulario", "537", valorCasilla, "txt", "tituloColumnas", "01", "4", "10%", string.Empty, "no", "1", "left", "COD.");
             AgregarTitulo(doc, casilla1, "FORMULARIO", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
             casilla1 = AgregarCasillaTituloColumnas(doc, fila011, "txtNroOrdenRectificar", "521", nro, "txt", "tituloColumnas", "01", "4", "15%", string.Empty, "no", "1", "left", "COD.");
             AgregarTitulo(doc, casilla1, "NRO. DE ORDEN", "left", "normal", "1", "A", "no", "12px", "arial", "1px", "4", string.Empty);
@@ -382,12 +382,12 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             fila0124 = AgregarFila(doc, rubro1, "3", "normal", "4", string.Empty, string.Empty, string.Empty);
             // ToShortDateString follows the current thread culture, so the printed date order
             // depends on the machine's regional settings.
-            numaux = form4116.PuntosDespacho.PuntoSalida.Fecha.ToShortDateString();
-            casilla1 = AgregarCasilla(doc, fila0124, "txtFechaSalida", string.Empty, numaux, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
+            valorCasilla = form4116.PuntosDespacho.PuntoSalida.Fecha.ToShortDateString();
+            casilla1 = AgregarCasilla(doc, fila0124, "txtFechaSalida", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "20%", string.Empty, "no", "3", "left");
             AgregarTitulo(doc, casilla1, "FECHA DE SALIDA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The time is passed as stored text, and a null becomes empty.
-            numaux = form4116.PuntosDespacho.PuntoSalida.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Hora;
-            casilla1 = AgregarCasilla(doc, fila0124, "txtHoraSalida", string.Empty, numaux, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
+            valorCasilla = form4116.PuntosDespacho.PuntoSalida.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoSalida.Hora;
+            casilla1 = AgregarCasilla(doc, fila0124, "txtHoraSalida", string.Empty, valorCasilla, "txt", "titulo", "02", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "HORA ESTIMADA DE SALIDA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             // The arrival date is read before rubro 7 is built, while PaisPO and the other point
@@ -421,8 +421,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
 
             casilla1 = AgregarCasilla(doc, fila0127, "txtFechaLlegada", string.Empty, fechaPuntoLlegada, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "FECHA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
-            numaux = (form4116.PuntosDespacho.PuntoLlegada.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Hora);
-            casilla1 = AgregarCasilla(doc, fila0127, "txtHoraLlegada", string.Empty, numaux, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
+            valorCasilla = (form4116.PuntosDespacho.PuntoLlegada.Hora == null ? string.Empty : form4116.PuntosDespacho.PuntoLlegada.Hora);
+            casilla1 = AgregarCasilla(doc, fila0127, "txtHoraLlegada", string.Empty, valorCasilla, "txt", "titulo", "03", "1", "20%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "HORA ESTIMADA DE LLEGADA", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "2", string.Empty);
 
             fila0127 = AgregarFila(doc, rubro1, "4", "normal", "2", string.Empty, string.Empty, string.Empty);
@@ -534,8 +534,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             attribute.Value = "1.0";
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("numeroOrden");
-            numaux = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
-            attribute.Value = numaux;
+            valorCasilla = form4116.Cabecera.NumeroOrden.ToString() == null ? string.Empty : form4116.Cabecera.NumeroOrden.ToString();
+            attribute.Value = valorCasilla;
             child.Attributes.Append(attribute);
             attribute = doc.CreateAttribute("nroOrdenVisible");
             attribute.Value = "si";
@@ -585,17 +585,17 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             rubro1 = AgregarRubro(doc, page, "1", "01", "normal", "100%", "no");
             AgregarTitulo(doc, rubro1, "NOMBRES Y APELLIDOS O RAZÓN SOCIAL:", "left", "normal", "1", "A", "si", "12px", "arial", "1px", "6", "rubro");
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
-            numaux = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
+            valorCasilla = (form4116.Cabecera.NombreRazonSocial == null ? string.Empty : form4116.Cabecera.NombreRazonSocial);
             // Box ids in the annex carry an "_A" suffix or a leg number. This keeps them distinct
             // from the main form's ids within the same document.
-            casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial_A", string.Empty, numaux, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
+            casilla1 = AgregarCasilla(doc, fila011, "txtNombreRazonSocial_A", string.Empty, valorCasilla, "txt", "titulo", "01", "6", "100%", string.Empty, "no", "1", "left");
 
             // This row number repeats "1" in the annex as well, and the stylesheet renders rows in
             // document order.
             fila011 = AgregarFila(doc, rubro1, "1", "normal", "2", string.Empty, string.Empty, string.Empty);
             nit = form4116.Cabecera.Nit.ToString();
-            numaux = nit == null ? string.Empty : nit.ToString();
-            casilla1 = AgregarCasilla(doc, fila011, "txtNIT_A", string.Empty, numaux, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
+            valorCasilla = nit == null ? string.Empty : nit.ToString();
+            casilla1 = AgregarCasilla(doc, fila011, "txtNIT_A", string.Empty, valorCasilla, "txt", "titulo", "01", "1", "50%", string.Empty, "no", "1", "left");
             AgregarTitulo(doc, casilla1, "NIT", "center", "normal", "1", string.Empty, "no", "12px", "arial", "1px", "1", string.Empty);
             // The annex date container, like the main form's, gets an empty value. The day, month
             // and year are still filled below.
