@@ -111,8 +111,7 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex
             ClaveEstado clave = new ClaveEstado(estado, tarea);
             // A single TryGetValue would avoid hashing the key twice; the result is the same
             // either way.
-            var ret = Flujo.ContainsKey(clave) ? Flujo[clave] : estado;
-            return ret;
+            return Flujo.ContainsKey(clave) ? Flujo[clave] : estado;
         }
 
         /// <summary>
