@@ -14,7 +14,7 @@ namespace EVRITEC.Galileo.General.RecolectorFormularios.AS.Lookup
         /// </summary>
         Aclaratorio = 1,
         /// <summary>
-        /// Rectificación sustitutiva; RepositorioLocal asigna 4 tras enviar un 4116.
+        /// Rectificación sustitutiva; RepositorioLocal la asigna tras enviar un 4116.
         /// </summary>
         Sustitutivo = 4
     }
