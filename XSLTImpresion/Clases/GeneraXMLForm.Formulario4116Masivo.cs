@@ -164,16 +164,14 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
                 // fixed.
                 xmlContenido4 = "4116";
                 xmlContenido3 = rectificatoria.ToString();
-                string xmlContenido5;
                 if (form4116.Cabecera.MotivoRectificacion != null)
                 {
-                    xmlContenido5 = form4116.Cabecera.MotivoRectificacion;
+                    justificacion = form4116.Cabecera.MotivoRectificacion;
                 }
                 else
                 {
-                    xmlContenido5 = string.Empty;
+                    justificacion = string.Empty;
                 }
-                justificacion = xmlContenido5;
                 // The motive is broken up by SeparadorPalabras with a width of 90 before printing,
                 // then trimmed. A null motive becomes empty first, so the helper never receives
                 // null.
