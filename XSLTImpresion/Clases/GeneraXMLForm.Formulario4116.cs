@@ -191,8 +191,8 @@ namespace EVRITEC.ZENTALIA.Fiscalizacion.Brilenex.XSLTImpresion.Clases
             valorCasilla = string.Empty;
             string justificacionTMP = string.Empty;
             // For an original declaration the FORMULARIO, NRO. DE ORDEN and JUSTIFICACIÓN boxes
-            // all stay empty. valorCasilla was cleared just above, so it does not leak the razón social
-            // into the form box.
+            // all stay empty. valorCasilla was cleared just above, so it does not leak the razón
+            // social into the form box.
             if (paux == 0)
             {
                 nro = string.Empty;
